@@ -1,0 +1,37 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace WelvaLix.Tests
+{
+    /// <summary>Reaches a window's controls by name, as a user reaches them by sight.</summary>
+    static class Ui
+    {
+        public static T Get<T>(Control form, string name) where T : Control
+        {
+            var found = form.Controls.Find(name, true);
+            if (found.Length == 0)
+            {
+                var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field == null)
+                    throw new ArgumentException("no control " + name);
+                return (T)field.GetValue(form);
+            }
+            return (T)found[0];
+        }
+
+        /// <summary>Raises the control's Click as a mouse click does, shown or not.</summary>
+        public static void Click(Control form, string name)
+        {
+            Control c = Get<Control>(form, name);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        public static void ClickItem(Form form, string name)
+        {
+            var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            ((ToolStripItem)field.GetValue(form)).PerformClick();
+        }
+    }
+}
