@@ -28,7 +28,7 @@ namespace WelvaLix
 
         internal static PWLib.Hardware.Parker.AcrMountType SelectedMountType { get; set; }
 
-        internal static WelvaLixGuiConfig GuiConfig;
+        internal static WelvaLixConfig GuiConfig;
 
         internal static WelvaLixMainForm ConnectForm;
         internal static FindNoWrapForm FindNoWrapForm;
@@ -54,7 +54,7 @@ namespace WelvaLix
         internal static EndatCommutationForm EndatCommutationForm;
         internal static TemperatureForm TemperatureForm;
         internal static TemperatureCalibrationForm TemperatureCalibrationForm;
-        internal static UnwindEncodersForm UnwindEncodersForm;
+        internal static UnwrapEncodersForm UnwindEncodersForm;
         internal static FindChangedParametersForm FindChangedParametersForm;
         internal static BitGraphForm BitGraphForm;
         internal static Compax3SettingsForm Compax3SettingsForm;
@@ -95,7 +95,7 @@ namespace WelvaLix
             Settings = new WelvaLixSettings();
             AxisScalingFactors = new double[6];
 
-            GuiConfig = new WelvaLixGuiConfig();
+            GuiConfig = new WelvaLixConfig();
             // Loaded before any form is created so each LocationSaver can restore its saved window
             // position from it.
             GuiConfig.Load();
@@ -201,7 +201,7 @@ namespace WelvaLix
             TemperatureForm = new TemperatureForm();
             TemperatureCalibrationForm = new TemperatureCalibrationForm();
 
-            UnwindEncodersForm = new UnwindEncodersForm();
+            UnwindEncodersForm = new UnwrapEncodersForm();
 
             FindChangedParametersForm = new FindChangedParametersForm();
 

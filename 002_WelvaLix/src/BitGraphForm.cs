@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using PWLib.Drawing;
-using PWLib.Extensions;
 using PWLib.Forms;
 using ZedGraph;
 

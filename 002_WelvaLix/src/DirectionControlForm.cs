@@ -2,7 +2,7 @@ using PWLib.UserControls;
 using PWLib.ComboBoxItems;
 using System;
 using System.Windows.Forms;
-using App = WelvaLix.Application;
+using App = WelvaLix.App;
 
 namespace WelvaLix
 {

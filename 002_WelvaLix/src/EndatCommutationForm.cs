@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using PWLib;
 using PWLib.Datastruct;
 using PWLib.Forms;

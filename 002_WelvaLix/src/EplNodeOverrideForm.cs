@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PWLib;
 using PWLib.Forms;
-using PWLib.Extensions;
 using PWLib.Hardware.Parker;
 
 namespace WelvaLix

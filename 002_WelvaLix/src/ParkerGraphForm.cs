@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Drawing;
-using PWLib.Extensions;
 using ZedGraph;
 using PWLib.Forms;
 using PWLibZed;
@@ -1112,6 +1111,32 @@ namespace WelvaLix
         {
             _isMouseDownOnGraph = false;
             return false; // Pass through any click interactions to the underlying zedgraph control
+        }
+
+        private void buttonExport_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "CSV file|*.csv", DefaultExt = "csv", FileName = "graph data.csv" })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ExportData(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the plotted points as CSV: one "X, Y1" row per Y1 point, then one "X, Y2" row per
+        /// Y2 point, each block under its axis titles.
+        /// </summary>
+        public void ExportData(string path)
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (var curve in new[] { _y1Curve, _y2Curve })
+            {
+                var yTitle = curve == _y1Curve ? graph.GraphPane.YAxis.Title.Text : graph.GraphPane.Y2Axis.Title.Text;
+                sb.AppendLine("# " + graph.GraphPane.XAxis.Title.Text + ", " + yTitle);
+                for (int i = 0; i < curve.Points.Count; i++)
+                    sb.AppendLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}, {1}", curve.Points[i].X, curve.Points[i].Y));
+            }
+            System.IO.File.WriteAllText(path, sb.ToString());
         }
 
         private void buttonZoomIn_Click(object sender, EventArgs e)

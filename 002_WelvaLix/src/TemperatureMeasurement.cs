@@ -1,6 +1,4 @@
-using SeldelioComm;
 using PWLib;
-using PWLibExtensions;
 using System.Windows.Forms;
 using ZedGraph;
 

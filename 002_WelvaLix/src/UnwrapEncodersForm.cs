@@ -2,7 +2,8 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using App = PWLib.App.App;
+using Label = System.Windows.Forms.Label;
+using App = WelvaLix.App;
 using PW1000Util = PWLib.Hardware.Parker.PW1000Util;
 using PWLib.Forms;
 

@@ -1,4 +1,5 @@
 using PWLib;
+using TalviRen;
 using System;
 using System.Collections.Generic;
 using System.Linq;

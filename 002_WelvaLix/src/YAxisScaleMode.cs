@@ -1,0 +1,12 @@
+namespace WelvaLix
+{
+    /// <summary>How ParkerGraphForm scales a Y axis.</summary>
+    public enum YAxisScaleMode
+    {
+        MaxRange,
+        Manual,
+        RMS,
+        FixedRange,
+        SameAsY1,
+    }
+}
