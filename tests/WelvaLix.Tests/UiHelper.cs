@@ -28,6 +28,13 @@ namespace WelvaLix.Tests
                 .Invoke(c, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Runs a window's own handler, such as a timer tick, as its event does.</summary>
+        public static void Handler(Control form, string method)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
         public static void ClickItem(Form form, string name)
         {
             var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);

@@ -163,11 +163,18 @@ namespace PWLib
         public double[] GetParams(params int[] ps) { lock (_lock) return ps.Select(GetParam).ToArray(); }
         public int[] GetParamsInt(params int[] ps) { lock (_lock) return ps.Select(p => (int)GetParam(p)).ToArray(); }
 
+        /// <summary>Sets a parameter; writing an axis's actual position moves its encoder reading there.</summary>
         public void SetParamFloat(int p, double value)
         {
             lock (_lock)
             {
                 Update();
+                for (int i = 0; i < 6; i++)
+                    if (p == AcrParameter.ActualPosition(i))
+                    {
+                        SetEncoderPosition(i, value, false);
+                        return;
+                    }
                 _params[p] = value;
             }
         }
