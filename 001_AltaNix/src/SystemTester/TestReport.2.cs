@@ -19,6 +19,7 @@ namespace AltaNix.SystemTester
         private int _commandNumber = 0;
         private List<string> _jsDataRelPaths = new List<string>();
         private StringBuilder _jsNextChunk = new StringBuilder();
+        private string _jsPath;
         private Stopwatch _jsTimeSinceLastChunkWritten = new Stopwatch();
 
         public List<string> Errors { get; set; } = new List<string>();
@@ -102,6 +103,7 @@ namespace AltaNix.SystemTester
                 if (_csvWriter != null)
                 {
                     _csvWriter.Close();}
+                WriteNextJsChunk(true);
             }
             // After this, ToHtml no longer writes images itself.
             _isFinished = true;
@@ -312,6 +314,10 @@ namespace AltaNix.SystemTester
 
 
             string pathCsv = path + ".csv";
+            // The rows also go, in chunks, into a script beside the CSV that plotviewer.html loads.
+            WriteNextJsChunk(true);
+            _jsPath = path + ".js";
+            _jsDataRelPaths.Add(pathRel + ".js");
 
             try
             {
@@ -341,8 +347,19 @@ namespace AltaNix.SystemTester
                 this.AddError("Error creating file " + pathCsv + ": " + ex.Message);
             }
         }
-        private void WriteNextJsChunk()
+        /// <summary>
+        /// Appends the pending rows to the data script as one addCsvChunk call, at most once a
+        /// second unless forced.
+        /// </summary>
+        private void WriteNextJsChunk(bool force = false)
         {
+            if (_jsPath == null || _jsNextChunk.Length == 0)
+                return;
+            if (!force && _jsTimeSinceLastChunkWritten.IsRunning && _jsTimeSinceLastChunkWritten.Elapsed.TotalSeconds < 1)
+                return;
+            File.AppendAllText(_jsPath, "addCsvChunk(`" + _jsNextChunk + "`);\n");
+            _jsNextChunk.Clear();
+            _jsTimeSinceLastChunkWritten.Restart();
         }
     }
 
