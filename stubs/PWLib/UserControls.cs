@@ -76,13 +76,13 @@ namespace PWLib.UserControls
     /// <summary>A combo box of the machine's serial ports with a refresh button and a label.</summary>
     public class ucComPortSelector : UserControl
     {
-        readonly Label _label = new Label { AutoSize = true, Text = "Port:", Anchor = AnchorStyles.Left };
-        readonly ComboBox _combo = new ComboBox { Width = 80 };
-        readonly Button _refresh = new Button { Text = "Refresh", AutoSize = true };
+        readonly Label _label = new Label { AutoSize = true, Text = "Port:", Anchor = AnchorStyles.Left, Margin = new Padding(1, 4, 1, 1) };
+        readonly ComboBox _combo = new ComboBox { Width = 60, Margin = new Padding(1) };
+        readonly Button _refresh = new Button { Text = "\u21bb", Size = new Size(21, 21), Margin = new Padding(1) };
 
         public ucComPortSelector()
         {
-            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false, Margin = new Padding(0) };
             flow.Controls.AddRange(new Control[] { _label, _combo, _refresh });
             Controls.Add(flow);
             _refresh.Click += (s, e) => RefreshPorts();
