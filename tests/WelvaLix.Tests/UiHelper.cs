@@ -2,6 +2,9 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The windows share one controller stand-in, and WinForms wants one thread: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WelvaLix.Tests
 {
     /// <summary>Reaches a window's controls by name, as a user reaches them by sight.</summary>

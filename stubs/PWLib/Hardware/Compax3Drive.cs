@@ -82,9 +82,12 @@ namespace PWLib.Hardware.Parker
             if (k == Key(40, 4)) return (int)((long)(seconds * 8000) & 0xFFFFFF);
             if ((k == Key(2350, 4) || k == Key(2350, 9) || k == Key(688, 21) || k == Key(688, 20)) && SignalGeneratorOn)
                 return SignalGeneratorValue(seconds);
-            // The speed loop answers the excitation with half its amplitude, 1 ms late.
+            // Target 7 excites the motor current (amplitude x 500000 / sqrt 2 gives mA); the speed
+            // answers with half of it, 1 ms late.
+            if (k == Key(688, 19) && SignalGeneratorOn)
+                return (long)Math.Round(SignalGeneratorValue(seconds) * 500000 / Math.Sqrt(2));
             if (k == Key(681, 5) && SignalGeneratorOn)
-                return 0.5 * SignalGeneratorValue(seconds - 0.001);
+                return 0.5 * SignalGeneratorValue(seconds - 0.001) * 500000 / Math.Sqrt(2);
             lock (_objects)
             {
                 if (!_objects.TryGetValue(Key(index, sub), out var value))
