@@ -2,6 +2,7 @@ using System.Threading;
 using System.Windows.Forms;
 using PWLib.Hardware.Parker;
 using PWLib.UserControls;
+using PWLib.UserControls;
 using Xunit;
 
 namespace WelvaLix.Tests
@@ -86,6 +87,162 @@ namespace WelvaLix.Tests
             Assert.Equal(0x327, App.Acr.GetStatusWord1(1));
             Assert.Contains("ERROR: System.FormatException", Ui.Get<TextBox>(form, "textBoxLog").Text);
             App.Acr.SetCompax3Value(1, 1000, 3, 0x323);
+        }
+    
+        [Fact]
+        public void AxisControlEnergizesSetsEncoderAndTogglesKillRequest()
+        {
+            var form = App.AxisControlForm;
+            form.Show();
+            try
+            {
+                Ui.Click(form, "buttonDisableAzm");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.Equal("Not Energized", Ui.Get<Label>(form, "labelAzmMotorStatus").Text);
+                Ui.Click(form, "buttonEnableAzm");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.Equal("Energized", Ui.Get<Label>(form, "labelAzmMotorStatus").Text);
+
+                Ui.Get<TextBox>(form, "textBoxSetEncValueAlt").Text = "123456";
+                Ui.Click(form, "buttonSetEncAlt");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.Equal("123456", Ui.Get<Label>(form, "labelAltEncoderTicks").Text);
+
+                Ui.Click(form, "buttonKillAllMovesAzm");
+                Assert.True(App.Acr.GetBit(AcrBit.KillAllMotionRequestAzm));
+                Ui.Click(form, "buttonKillAllMovesAzm");
+                Assert.False(App.Acr.GetBit(AcrBit.KillAllMotionRequestAzm));
+            }
+            finally
+            {
+                App.Acr.WriteLine("RES AXIS1 (" + (45 * 16777216 / 360) + ")");
+                App.Acr.Read();
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void DirectionControlHoldJogsAtRateTimesUnitAndStopsOnRelease()
+        {
+            var form = App.DirectionControlForm;
+            Ui.Get<ucDoubleUpDown>(form, "numericSlewRate").DoubleValue = 30;
+            Ui.Get<ComboBox>(form, "comboBoxSlewRate").SelectedItem = PWLib.ComboBoxItems.SlewRateItem.ArcminutesPerSec;
+            Ui.Call(form, "UcDirectionButtons_DirectionMouseDown", form, DirectionButton.Right);
+            try
+            {
+                Assert.Equal(0.5, App.Acr.GetParam(AcrParameter.JogVelocitySetting(1)), 6);
+                Assert.True(App.Acr.GetBit(AcrBit.JogActive(1)));
+                Ui.Call(form, "UcDirectionButtons_DirectionMouseUp", form, DirectionButton.Right);
+                Assert.False(App.Acr.GetBit(AcrBit.JogActive(1)));
+            }
+            finally { App.Acr.JogOff(1); }
+        }
+
+        [Fact]
+        public void CommBenchmarkTimesTerminalExchangesWithReplies()
+        {
+            var form = App.CommBenchmarkForm;
+            Ui.Get<RadioButton>(form, "radioButtonTerminalExchanges").Checked = true;
+            Ui.Get<ucDoubleUpDown>(form, "numericNumTerminalRequests").IntValue = 20;
+            Ui.Get<TextBox>(form, "textBoxCommandToSend").Text = "?P12290";
+            Ui.Get<CheckBox>(form, "checkBoxWaitForResponse").Checked = true;
+            Ui.Get<CheckBox>(form, "checkBoxPrintResponse").Checked = true;
+            Ui.Click(form, "buttonStart");
+            string results = Ui.Get<TextBox>(form, "textBoxResults").Text;
+            Assert.Contains("Response: '?P12290", results);
+            Assert.Contains("Parameters per sec:", results);
+            var ms = System.Text.RegularExpressions.Regex.Match(results, @"Msec per request: (\S+)").Groups[1].Value;
+            Assert.True(double.Parse(ms) < 800);
+        }
+
+        [Fact]
+        public void BitGraphPlotsBitsAndParameterAfterApply()
+        {
+            var form = App.BitGraphForm;
+            form.Show();
+            try
+            {
+                Ui.Get<TextBox>(form, "textBoxBits").Text = "792 # Jog Active\r\nP12290 # Position";
+                Ui.Click(form, "buttonApply");
+                App.Acr.Jog(0, 1, 0, 0, 0);
+                Ui.Handler(form, "timerRefresh_Tick");
+                var graph = Ui.Get<ZedGraph.ZedGraphControl>(form, "graph");
+                var jogLine = graph.MasterPane.PaneList[0].CurveList[0];
+                Assert.Equal(" Jog Active", jogLine.Label.Text);
+                Assert.Equal(1, jogLine.Points[0].Y);
+                Ui.Get<CheckBox>(form, "checkBoxPause").Checked = true;
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Equal(1, jogLine.Points.Count);
+            }
+            finally
+            {
+                App.Acr.JogOff(0);
+                Ui.Get<CheckBox>(form, "checkBoxPause").Checked = false;
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void AxisBitsGraphFeedsTransitionMeasurementsAsAnAxisJogs()
+        {
+            new WelvaLixMainForm().Dispose();
+            App.SelectedMountType = AcrMountType.Chronos;
+            var form = App.AxisBitsGraphForm;
+            form.Show();
+            try
+            {
+                Ui.Handler(form, "TimerRefresh_Tick");
+                App.Acr.Jog(2, 200, 0, 0, 0);
+                Thread.Sleep(100);
+                Ui.Handler(form, "TimerRefresh_Tick");
+                App.Acr.JogOff(2);
+                App.Acr.Jog(2, -200, 0, 0, 0);
+                Thread.Sleep(100);
+                App.Acr.JogOff(2);
+                var transitions = Ui.Field<TransitionMeasurementForm>(form, "_transitionMeasurementForm");
+                double edge = transitions.Rot1CwRegion.RisingEdgeMovingPositiveDegs.Value;
+                Assert.InRange(edge, -10, 10);
+                transitions.GenerateReport();
+                Assert.Contains("Rot1CwRegion", Ui.Get<TextBox>(transitions, "textBoxMeasurements").Text);
+            }
+            finally
+            {
+                App.Acr.JogOff(2);
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void FindHomeHomesAFocuserAndSetsEncoderAndLimits()
+        {
+            var form = App.FindHomeForm;
+            Ui.Get<ComboBox>(form, "comboBoxSelectedAxis").SelectedItem = AcrAxis.Focuser2;
+            Ui.Get<ucDoubleUpDown>(form, "numericInitialSpeed").DoubleValue = 40000;
+            Ui.Get<ucDoubleUpDown>(form, "numericFinalSpeed").DoubleValue = 2000;
+            Ui.Get<CheckBox>(form, "checkBoxResetEncoder").Checked = true;
+            Ui.Get<ucDoubleUpDown>(form, "numericResetEncoderValue").DoubleValue = 100;
+            Ui.Click(form, "buttonFindHome");
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (Ui.Field<object>(form, "_findHomeScript") != null && sw.Elapsed.TotalSeconds < 5)
+            {
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Thread.Sleep(5);
+            }
+            Assert.Contains("Homing done", Ui.Get<TextBox>(form, "textBoxLog").Text);
+            Assert.Equal(100, App.Acr.GetActualPositionTicks(5) / App.Acr.GetEncoderScalingFactor(5), 0);
+        }
+
+        [Fact]
+        public void SlamTestContextMovesM3ToAPortAndRefusesOthers()
+        {
+            var context = new SlamTestScriptContext();
+            context.Move(2);
+            Assert.True(context.IsAtLimit(2));
+            Assert.False(context.IsAtLimit(1));
+            context.Move(1);
+            context.Stop();
+            Assert.True(context.IsAtLimit(1));
+            Assert.Throws<System.ArgumentException>(() => context.IsAtLimit(3));
         }
     }
 }

@@ -38,6 +38,14 @@ namespace WelvaLix.Tests
                 .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Calls a window's own method with the given arguments.</summary>
+        public static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static)
+                .Invoke(target, args);
+
+        public static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+
         public static void ClickItem(Form form, string name)
         {
             var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);

@@ -129,11 +129,6 @@ namespace PWLib
                 SetBitRaw(m[0], az >= 0); SetBitRaw(m[1], az < 0); SetBitRaw(m[2], az > 265); SetBitRaw(m[3], az < -265);
                 SetBitRaw(m[4], alt > 90); SetBitRaw(m[5], alt < 0); SetBitRaw(m[6], Math.Abs(az) < 0.5); SetBitRaw(m[7], Math.Abs(alt - 45) < 0.5);
             }
-            // The M3 port sensors: the M3 mirror turns while a monitor request is set.
-            if (_bits.Contains(AcrBit.CDK700WF.M3MonitorRequestStop))
-                _bits.ExceptWith(new[] { AcrBit.CDK700WF.M3MonitorRequestStop, AcrBit.CDK700WF.M3MonitorRequestCw, AcrBit.CDK700WF.M3MonitorRequestCcw });
-            if (_bits.Contains(AcrBit.CDK700WF.M3MonitorRequestCw)) { _bits.Add(AcrBit.CDK700WF.M3CwLimitPort1); _bits.Remove(AcrBit.CDK700WF.M3CcwLimitPort2); }
-            if (_bits.Contains(AcrBit.CDK700WF.M3MonitorRequestCcw)) { _bits.Add(AcrBit.CDK700WF.M3CcwLimitPort2); _bits.Remove(AcrBit.CDK700WF.M3CwLimitPort1); }
 
             for (int n = 0; n < 16; n++)
                 _params[AcrParameter.AnalogInput(n)] = Hardware.SimulatedTemperatures.RawSignal(n) * _params[AcrParameter.AnalogInputGain(n)] + _params[AcrParameter.AnalogInputOffset(n)];
@@ -213,6 +208,16 @@ namespace PWLib
                     if (bit == AcrBit.HaltProgram(prog) && on) { _bits.Remove(AcrBit.IsProgramRunning(prog)); return; }
                 }
                 SetBitRaw(bit, on);
+                // The M3 mirror turns to the port a monitor request names; a stop request ends the requests.
+                if (on && (bit == AcrBit.CDK700WF.M3MonitorRequestCw || bit == AcrBit.CDK700WF.M3MonitorRequestCcw))
+                {
+                    bool cw = bit == AcrBit.CDK700WF.M3MonitorRequestCw;
+                    SetBitRaw(cw ? AcrBit.CDK700WF.M3MonitorRequestCcw : AcrBit.CDK700WF.M3MonitorRequestCw, false);
+                    SetBitRaw(AcrBit.CDK700WF.M3CwLimitPort1, cw);
+                    SetBitRaw(AcrBit.CDK700WF.M3CcwLimitPort2, !cw);
+                }
+                if (on && bit == AcrBit.CDK700WF.M3MonitorRequestStop)
+                    _bits.ExceptWith(new[] { AcrBit.CDK700WF.M3MonitorRequestStop, AcrBit.CDK700WF.M3MonitorRequestCw, AcrBit.CDK700WF.M3MonitorRequestCcw });
                 Update();
             }
         }
