@@ -2,7 +2,6 @@ using System.Threading;
 using System.Windows.Forms;
 using PWLib.Hardware.Parker;
 using PWLib.UserControls;
-using PWLib.UserControls;
 using Xunit;
 
 namespace WelvaLix.Tests

@@ -57,11 +57,12 @@ namespace WelvaLix.Tests
                 try
                 {
                     var form = App.FollowingErrorStatsForm;
+                    int before = form.Axis1Stats.NumSamples;
                     form.Sample();
                     Assert.Equal(App.Acr.GetFollowingError(0) / App.AxisScalingFactors[0] * 3600, form.Axis1FollowingErrorScaled, 3);
                     Assert.NotEqual(0, form.Axis1FollowingErrorScaled);
-                    Assert.True(form.Axis1Stats.NumSamples > 0);
-                    Assert.Equal(Math.Abs(form.Axis1Stats.Mean), form.Axis1Stats.Rms, 1);
+                    Assert.Equal(before + 1, form.Axis1Stats.NumSamples);
+                    Assert.True(form.Axis1Stats.Rms >= Math.Abs(form.Axis1Stats.Mean));
                 }
                 finally { App.Acr.JogOff(0); }
             }

@@ -46,6 +46,38 @@ namespace WelvaLix.Tests
         public static T Field<T>(object target, string name) =>
             (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 
+        /// <summary>
+        /// Answers the next message box that opens, as a user's click would, and keeps its text.
+        /// </summary>
+        public static Func<string> AnswerNextMessageBox(DialogResult answer)
+        {
+            string text = null;
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.GetType().Name.Contains("MessageBox")) continue;
+                    timer.Stop();
+                    text = string.Join(" ", AllText(f));
+                    // A modal window ends when its result is set, as its button does.
+                    f.DialogResult = answer;
+                    return;
+                }
+            };
+            timer.Start();
+            return () => text;
+        }
+
+        static System.Collections.Generic.IEnumerable<string> AllText(Control c)
+        {
+            yield return c.Text;
+            foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(string)) yield return (string)f.GetValue(c);
+            foreach (Control child in c.Controls)
+                foreach (var t in AllText(child)) yield return t;
+        }
+
         public static void ClickItem(Form form, string name)
         {
             var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);

@@ -281,8 +281,8 @@ namespace PWLib
         public int GetCompax3ErrorCode(int axis) => Convert.ToInt32(Compax3Drive.Node(axis + 1).Get(550, 1));
 
         // Commutation results of the drive's last commutation search, by drive node. The search in the
-        // stand-in settles at the motor offset object with a fixed movement, speed, time and count.
-        public double GetCommutationOffset(int node) => Convert.ToInt32(Drive(node).Get(231, 20)) / 16777216.0 * 360.0;
+        // stand-in settles at the motor offset object (degrees) with a fixed movement, speed, time and count.
+        public double GetCommutationOffset(int node) => Convert.ToDouble(Drive(node).Get(231, 20));
         public double GetCommutationMovement(int node) => 1.5;
         public double GetCommutationMaxSpeed(int node) => 0.25;
         public double GetCommutationElapsedTimeSeconds(int node) => 2.0;

@@ -200,7 +200,7 @@ namespace PWLib.Parker
         public void ResetAllProperties()
         {
             VelocityPTerm = 100; FollowingErrorWindow = 1000; FollowingErrorTime = 20;
-            ReferenceCurrent = 1500; PositiveCurrentLimit = 200; PeakCurrentTime = 500; ScaleFactor = 16777216 / 360.0;
+            ReferenceCurrent = 1500; PositiveCurrentLimit = 200; PeakCurrentTime = 500; ScaleFactor = 1.0 / 4096;
         }
 
         public List<ParkerTuningProperty> GetDisplayedProperties() =>

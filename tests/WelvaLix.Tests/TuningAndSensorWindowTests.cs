@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using PWLib.Hardware;
+using PWLib.Hardware.Parker;
+using PWLib.Parker;
+using PWLib.UserControls;
+using Xunit;
+
+namespace WelvaLix.Tests
+{
+    public class TuningAndSensorWindowTests
+    {
+        [Fact]
+        public void TuningGetsSetsAndReadsParamsIntoTheGrid()
+        {
+            var form = App.TuningForm;
+            Ui.Get<ComboBox>(form, "comboBoxAxis").SelectedItem = AcrAxis.Altitude;
+            Ui.Get<TextBox>(form, "textBoxCompax3Parameter").Text = "2100.2";
+            Ui.Click(form, "buttonGetCompax3Value");
+            Assert.Equal("100", Ui.Get<TextBox>(form, "textBoxCompax3Value").Text);
+            Assert.Equal(C3DataType.SignedInt32, Ui.Get<ComboBox>(form, "comboBoxCompax3DataType").SelectedItem);
+
+            Ui.Get<TextBox>(form, "textBoxCompax3Value").Text = "80";
+            Ui.Click(form, "buttonSetCompax3Value");
+            Assert.Equal(80, App.Acr.GetCompax3Value(2, 2100, 2));
+
+            Ui.Click(form, "buttonLoadTuningParameters");
+            for (int i = 0; i < 20; i++)
+                Ui.Handler(form, "TimerRefresh_Tick");
+            var properties = (ParkerTuningProperties)Ui.Get<PropertyGrid>(form, "propertyGrid").SelectedObject;
+            Assert.Equal(80, properties.VelocityPTerm);
+            App.Acr.SetCompax3Value(2, 2100, 2, 100);
+        }
+
+        [Fact]
+        public void EndatGetsAndStepsTheCommutationAngleAndSetsInversions()
+        {
+            var form = App.EndatCommutationForm;
+            App.Acr.SetCompax3Value(1, 236, 29, 4096 * 1024);
+            Ui.Click(form, "buttonGet");
+            var angle = Ui.Get<ucDoubleUpDown>(form, "numericCommutationAngle");
+            Assert.Equal(90, angle.DoubleValue, 6);
+            Ui.Click(form, "buttonPlus5");
+            Assert.Equal(95.0 / 360 * 16777216, (int)App.Acr.GetCompax3Value(1, 236, 29), 0);
+            Assert.Equal(95, (int)App.Acr.GetCompax3Value(1, 231, 20));
+
+            Ui.Get<CheckBox>(form, "checkBoxInvertEncoderDirection").Checked = true;
+            Ui.Click(form, "buttonSetInversions");
+            Assert.Equal(17, (int)App.Acr.GetCompax3Value(1, 236, 48));
+        }
+
+        [Fact]
+        public void TemperatureTableShowsChannelsAndHeaterBoxesSetBits()
+        {
+            var form = App.TemperatureForm;
+            form.Show();
+            try
+            {
+                Ui.Handler(form, "timerRefresh_Tick");
+                var grid = Ui.Get<DataGridView>(form, "dataGridTemps");
+                Assert.Equal("Primary Mirror", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(SimulatedTemperatures.Celsius(3) + 0, (double)grid.Rows[3].Cells[1].Value, 0);
+                Assert.Equal(AcrParameter.AnalogInput(3), grid.Rows[3].Cells[4].Value);
+                Ui.Get<CheckBox>(form, "checkBoxHeaterM2").Checked = true;
+                Assert.True(App.Acr.GetBit(AcrBit.PW1000.SecondaryHeater));
+                Ui.Get<CheckBox>(form, "checkBoxHeaterM2").Checked = false;
+            }
+            finally { form.Hide(); }
+        }
+
+        [Fact]
+        public void CalibrationFitBringsAnOffSensorBackToTheDeltaT()
+        {
+            var form = App.TemperatureCalibrationForm;
+            form.Show();
+            try
+            {
+                Ui.Get<ucComPortSelector>(form, "comPortSelector").SelectedPort = "COM9";
+                Ui.Click(form, "buttonConnect");
+                Ui.Get<NumericUpDown>(form, "numericAcrSensorId").Value = 0;
+                Ui.Get<NumericUpDown>(form, "numericDeltaTSensor").Value = 0;
+                Ui.Get<CheckBox>(form, "checkBoxNoSlope").Checked = true;
+                Ui.Click(form, "buttonCapture");
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Equal(2, Ui.Get<TextBox>(form, "textBoxRawData").Lines.Count(l => l.Trim() != ""));
+                Assert.Equal(0.5, double.Parse(Ui.Get<Label>(form, "labelFitOffset").Text), 2);
+
+                Ui.AnswerNextMessageBox(DialogResult.OK);
+                Ui.Click(form, "buttonApplyGainOffset");
+                double reading = App.Acr.GetParam(AcrParameter.AnalogInput(0));
+                Assert.Equal(SimulatedTemperatures.Celsius(0), reading, 2);
+            }
+            finally
+            {
+                App.Acr.SetParamFloat(AcrParameter.AnalogInputOffset(0), 0);
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void UnwrapAllPutsWrappedEncodersOnTheirRegionSide()
+        {
+            var form = App.UnwindEncodersForm;
+            form.Show();
+            try
+            {
+                Ui.Click(form, "buttonInitializeAll");
+                Ui.Handler(form, "timerRefresh_Tick");
+                PW1000Util.GetEncoders(App.Acr, out _, out _, out double[] degs);
+                PW1000Util.GetRegionBits(App.Acr, out bool[] ccw, out bool[] cw);
+                foreach (int id in new[] { 0, 2, 3 })
+                {
+                    PW1000Util.GetExpectedEncoderValue(degs[id], ccw[id], cw[id], out double offset, out bool valid);
+                    Assert.True(valid);
+                    Assert.Equal(0, offset);
+                    Assert.True(App.Acr.HasEncoderBeenInitialized(id));
+                }
+                Assert.Equal("True", Ui.Field<Label[]>(form, "labelInitialized")[0].Text);
+            }
+            finally { form.Hide(); }
+        }
+
+        [Fact]
+        public void Compax3SettingsGetSetAndClearErrorHistory()
+        {
+            var form = App.Compax3SettingsForm;
+            var getterSetter = Ui.Get<ucCompax3GetterSetter>(form, "ucCompax3GetterSetter4");
+            getterSetter.GetValue();
+            getterSetter.ValueText = "150";
+            getterSetter.SetValue();
+            Assert.Equal(150, App.Acr.GetCompax3Value(1, 402, 1));
+            App.Acr.SetCompax3Value(1, 402, 1, 200);
+
+            App.Acr.SetCompax3Value(1, 550, 1, 0x8611);
+            Ui.Click(form, "buttonGetErrorHistory");
+            Assert.Contains("550.1: 34321 Following error", Ui.Get<TextBox>(form, "textBoxDetails").Text);
+            Ui.AnswerNextMessageBox(DialogResult.OK);
+            Ui.Click(form, "buttonClearErrorHistory");
+            Assert.Equal(0, App.Acr.GetCompax3Value(1, 550, 1));
+        }
+
+        [Fact]
+        public void ParkerGraphPlotsAParameterAndExportsIt()
+        {
+            new WelvaLixMainForm().Dispose();
+            using (var form = new ParkerGraphForm())
+            {
+                form.Show();
+                form.SetY1Parameter(AcrParameter.AnalogInput(0), "Primary Mirror");
+                form.SetY2Parameter(70100, "Azm Position (Degrees)");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Thread.Sleep(20);
+                Ui.Handler(form, "TimerRefresh_Tick");
+                string path = Path.GetTempFileName();
+                try
+                {
+                    form.ExportData(path);
+                    var lines = File.ReadAllLines(path);
+                    var y1 = lines.Skip(1).TakeWhile(l => !l.StartsWith("#")).ToList();
+                    Assert.Equal(2, y1.Count);
+                    Assert.Equal(SimulatedTemperatures.RawSignal(0) * 3276.8, double.Parse(y1[1].Split(',')[1]), 0);
+                    double azm = App.Acr.GetActualPositionTicks(0) / App.AxisScalingFactors[0];
+                    Assert.Equal(azm, double.Parse(lines.Last().Split(',')[1]), 0);
+                }
+                finally { File.Delete(path); }
+            }
+        }
+    }
+}
