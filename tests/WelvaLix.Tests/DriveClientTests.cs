@@ -84,5 +84,119 @@ namespace WelvaLix.Tests
                 Assert.Equal(-360 * 50 * 0.001, double.Parse(phase), 0);
             }
         }
+    
+        [Fact]
+        public void FrequencySweepRunsItsPointsAndCanBeCancelled()
+        {
+            using (var form = Connect("COM5"))
+            {
+                Ui.ClickItem(form, "velAndCurrentforFreqSweepToolStripMenuItem");
+                Ui.Get<ucDoubleUpDown>(form, "numericSweepStartFreqHz").DoubleValue = 40;
+                Ui.Get<ucDoubleUpDown>(form, "numericSweepEndFreqHz").DoubleValue = 80;
+                Ui.Get<ucDoubleUpDown>(form, "numericSweepNumPoints").IntValue = 2;
+                Ui.Click(form, "buttonSweepStart");
+                var sweep = Ui.Field<Compax3FrequencySweepForm>(form, "_freqSweepForm");
+                var sw = Stopwatch.StartNew();
+                while (Ui.Field<object>(form, "_freqSweepScript") != null && sw.Elapsed.TotalSeconds < 20)
+                {
+                    Thread.Sleep(50);
+                    Ui.Handler(form, "timerRefresh_Tick");
+                }
+                Assert.Contains("Frequency sweep finished", Ui.Get<TextBox>(form, "textBoxSignalGenLog").Text);
+                Assert.Equal(2, sweep.GainPoints.Count);
+                Assert.Equal(80, sweep.GainPoints[1].X, 3);
+
+                Ui.Click(form, "buttonSweepStart");
+                Ui.Handler(form, "timerRefresh_Tick");
+                Ui.Click(form, "buttonSweepStop");
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Null(Ui.Field<object>(form, "_freqSweepScript"));
+                Assert.Equal(0, Convert.ToInt32(App.Acr.GetCompax3Value(5, 2350, 1)));
+            }
+        }
+
+        [Fact]
+        public void TaskListAndLoopSettingsReadAndWriteTheDrive()
+        {
+            using (var form = Connect("COM6"))
+            {
+                Ui.Get<TextBox>(form, "textBoxTaskObject").Text = "311.3";
+                Ui.Get<ComboBox>(form, "comboBoxTaskValue").Text = "11";
+                Ui.Click(form, "buttonSetTask");
+                Ui.Click(form, "buttonReadTaskList");
+                Assert.Contains("311.3 = 11 (0x0B) <-- SignalGen task", Ui.Get<TextBox>(form, "textBoxTaskList").Text);
+                App.Acr.SetCompax3Value(6, 311, 3, 0);
+
+                Ui.Get<ucDoubleUpDown>(form, "numericFollowingErrorWindow").DoubleValue = 250;
+                Ui.Click(form, "buttonSetFollowingErrorWindow");
+                Ui.Get<ucDoubleUpDown>(form, "numericFollowingErrorWindow").DoubleValue = 1;
+                Ui.Click(form, "buttonGetFollowingErrorWindow");
+                Assert.Equal(250, Ui.Get<ucDoubleUpDown>(form, "numericFollowingErrorWindow").DoubleValue);
+
+                Ui.Click(form, "buttonSSGVelLoopDisable");
+                Assert.Equal(0, App.Acr.GetCompax3Value(6, 2100, 2));
+                Ui.Click(form, "buttonSSGVelLoopEnable");
+                Assert.Equal(100, App.Acr.GetCompax3Value(6, 2100, 2));
+            }
+        }
+
+        [Fact]
+        public void LiveGraphPlotsObjectsAndObjectSearchFilters()
+        {
+            using (var form = Connect("COM1"))
+            {
+                var live = Ui.Field<Compax3LiveGraphForm>(form, "_liveGraphForm");
+                Ui.Get<ComboBox>(live, "comboBoxObject1").Text = "820.3 - Node id";
+                Ui.Click(live, "buttonApplyLiveObjects");
+                Ui.Handler(live, "timerRefresh_Tick");
+                Assert.StartsWith("820.3: 1 ", Ui.Get<TextBox>(live, "textBoxValues").Text);
+
+                using (var search = new Compax3ObjectSearchForm())
+                {
+                    Ui.Call(search, "Compax3ObjectSearchForm_Shown", search, EventArgs.Empty);
+                    Ui.Get<TextBox>(search, "textBoxSearch").Text = "signal GENERATOR real";
+                    Ui.Click(search, "buttonFind");
+                    var rows = Ui.Get<ListView>(search, "listViewObjects").Items;
+                    Assert.Equal(3, rows.Count);
+                    Assert.StartsWith("2350.5: ", rows[0].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void UtilitiesIdentifyEveryDrivePortAndResetTheEncoder()
+        {
+            var form = App.Compax3UtilitiesForm;
+            form.IdentifyAllComPorts();
+            var log = Ui.Get<TextBox>(form, "textBoxLog").Text;
+            Assert.Contains("COM1: Node ID: 1  Azimuth axis", log);
+            Assert.Contains("COM6: Node ID: 6  ", log);
+
+            Ui.Get<ucComPortSelector>(form, "ucComPort").SelectedPort = "COM3";
+            Ui.AnswerNextMessageBox(DialogResult.OK);
+            Ui.Click(form, "buttonResetEncoderToZero");
+            Assert.Contains("Encoder was (probably) reset", Ui.Get<TextBox>(form, "textBoxLog").Text);
+
+            Ui.Get<ucComPortSelector>(form, "ucComPort").SelectedPort = "COM9";
+            Ui.Click(form, "buttonGetNodeId");
+            Assert.StartsWith("Unable to find Node ID:", Ui.Get<TextBox>(form, "textBoxLog").Text);
+        }
+
+        [Fact]
+        public void EncoderToolPollsErrorCodeAndEncoderValue()
+        {
+            using (var form = new Compax3EncoderToolForm())
+            {
+                form.Show();
+                Ui.Get<ucComPortSelector>(form, "ucComPortSelector1").SelectedPort = "COM2";
+                Ui.Click(form, "buttonConnect");
+                Ui.Get<CheckBox>(form, "checkBoxMonitorValues").Checked = true;
+                App.Acr.SetCompax3Value(2, 550, 1, 0x7382);
+                Ui.Handler(form, "timerRefresh_Tick");
+                App.Acr.SetCompax3Value(2, 550, 1, 0);
+                Assert.Equal("Encoder error", Ui.Get<Label>(form, "labelErrorCodeDescription").Text);
+                Assert.Equal(App.Acr.GetCompax3Value(2, 680, 8).ToString(), Ui.Get<Label>(form, "labelEncoderValue").Text);
+            }
+        }
     }
 }

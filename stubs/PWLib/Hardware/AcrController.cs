@@ -43,6 +43,8 @@ namespace PWLib
             {
                 _params[AcrParameter.PositionScaleFactor(i)] = ScaleFactor[i];
                 _axes[i] = new Axis { EncoderOffsetDegs = StartEncoderOffset[i], PositionTicks = (StartPosition[i] + StartEncoderOffset[i]) * ScaleFactor[i] };
+                int axis = i;
+                Compax3Drive.Node(i + 1).EncoderSource = () => GetActualPositionTicks(axis);
                 _params[AcrParameter.SoftLimitDeceleration(i)] = 10;
                 _params[AcrParameter.PositiveSoftLimitPosition(i)] = i >= 4 ? 20000 : 270;
                 _params[AcrParameter.NegativeSoftLimitPosition(i)] = i >= 4 ? 0 : -270;
@@ -385,7 +387,6 @@ namespace PWLib
             if (index == 688 && sub == 2) return ma * Math.Sqrt(2) * Math.Sin(phase) / 1000;
             if (index == 688 && sub == 3) return ma * Math.Sqrt(2) * Math.Sin(phase - 2 * Math.PI / 3) / 1000;
             if (index == 680 && sub == 5) return GetParam(AcrParameter.ActualPosition(node - 1)) / Scale(node - 1);
-            if (index == 680 && sub == 8) return (long)GetParam(AcrParameter.ActualPosition(node - 1));
             return null;
         }
 

@@ -25,6 +25,9 @@ namespace PWLib.Hardware.Parker
             }
         }
 
+        /// <summary>Where the encoder value (680.8) comes from: the controller stand-in's axis, when there is one.</summary>
+        public Func<long> EncoderSource { get; set; }
+
         public static readonly string[] NodeNames = { "Azimuth", "Altitude", "Rotator1", "Rotator2", "Focuser1", "Focuser2" };
 
         readonly Dictionary<long, object> _objects = new Dictionary<long, object>();
@@ -50,8 +53,8 @@ namespace PWLib.Hardware.Parker
             for (int i = 1; i <= 32; i++) Set(550, i, 0);
             for (int i = 1; i <= 8; i++) { Set(310, i, 0); Set(311, i, 0); }
             Set(40, 2, 0L); Set(40, 4, 0);
-            for (int i = 1; i <= 9; i++) Set(2350, i, 0.0);
-            Set(2350, 1, 0); Set(2350, 3, 0); Set(2350, 5, 1.0);
+            for (int i = 1; i <= 9; i++) Set(2350, i, i == 1 || i == 3 ? (object)0 : 0.0);
+            Set(2350, 5, 1.0);
             foreach (int o in new[] { 4, 5, 6, 9 }) Set(680, o, 0.0);
             foreach (int o in new[] { 4, 5, 6, 9 }) Set(681, o, 0.0);
             foreach (int o in new[] { 14, 20, 21, 23 }) Set(688, o, 0.0);
@@ -80,6 +83,7 @@ namespace PWLib.Hardware.Parker
             long k = Key(index, sub);
             if (k == Key(40, 2)) return (long)(seconds * 8000);
             if (k == Key(40, 4)) return (int)((long)(seconds * 8000) & 0xFFFFFF);
+            if (k == Key(680, 8) && EncoderSource != null) return EncoderSource();
             if ((k == Key(2350, 4) || k == Key(2350, 9) || k == Key(688, 21) || k == Key(688, 20)) && SignalGeneratorOn)
                 return SignalGeneratorValue(seconds);
             // Target 7 excites the motor current (amplitude x 500000 / sqrt 2 gives mA); the speed
