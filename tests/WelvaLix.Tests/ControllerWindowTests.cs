@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using PWLib.Hardware.Parker;
@@ -242,6 +243,125 @@ namespace WelvaLix.Tests
             context.Stop();
             Assert.True(context.IsAtLimit(1));
             Assert.Throws<System.ArgumentException>(() => context.IsAtLimit(3));
+        }
+    
+        [Fact]
+        public void TerminalControlCharactersHaltAndClearKills()
+        {
+            var form = App.TerminalForm;
+            App.Acr.SetBit(AcrBit.RunProgram(1), true);
+            Ui.ClickItem(form, "eSCInterruptStuckProgramsToolStripMenuItem");
+            Assert.False(App.Acr.GetBit(AcrBit.IsProgramRunning(1)));
+            Ui.ClickItem(form, "ctrlXToolStripMenuItem");
+            Assert.True(App.Acr.GetBit(AcrBit.KillAllMotionRequest(3)));
+            Ui.ClickItem(form, "ctrlYToolStripMenuItem");
+            Assert.False(App.Acr.GetBit(AcrBit.KillAllMotionRequest(3)));
+            Ui.ClickItem(form, "ctrlZToolStripMenuItem");
+            try { Assert.False(App.Acr.IsDriveEnabled(4)); }
+            finally
+            {
+                App.Acr.ClearAllKills();
+                for (int i = 0; i < 6; i++) App.Acr.SetDriveEnabled(i, true);
+            }
+        }
+
+        [Fact]
+        public void AxisControlKillsCommutationInfoReferenceCurrentsAndStatusWords()
+        {
+            var form = App.AxisControlForm;
+            form.Show();
+            try
+            {
+                Ui.Click(form, "buttonKillAllMotion");
+                Assert.True(App.Acr.GetBit(AcrBit.KillAllMotionRequest(1)));
+                Ui.Click(form, "buttonClearAllKills");
+                Assert.False(App.Acr.GetBit(AcrBit.KillAllMotionRequest(1)));
+
+                App.Acr.SetCompax3Value(2, 231, 20, 42);
+                Ui.Click(form, "buttonGetCommutationInfo");
+                Assert.Contains("Altitude:" + System.Environment.NewLine + "  Offset: 42.000", Ui.Get<TextBox>(form, "textBoxCommutationStatus").Text);
+                Ui.Click(form, "buttonResetAltCommutation");
+                Assert.Equal(0, App.Acr.GetCompax3Value(2, 231, 20));
+
+                Ui.Click(form, "buttonGetReferenceCurrent");
+                Assert.Equal(1500, Ui.Get<ucDoubleUpDown>(form, "numericAzmReferenceCurrent").IntValue);
+
+                Ui.Get<CheckBox>(form, "checkBoxEnableSdoStatus").Checked = true;
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.StartsWith("0x", Ui.Get<Label>(form, "labelAzmStatusWord").Text);
+            }
+            finally
+            {
+                Ui.Get<CheckBox>(form, "checkBoxEnableSdoStatus").Checked = false;
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void BitGraphReportsABadLineAndKeepsTheBitsItHad()
+        {
+            var form = App.BitGraphForm;
+            Ui.Get<TextBox>(form, "textBoxBits").Text = "794 # At speed";
+            Ui.Click(form, "buttonApply");
+            Ui.Get<TextBox>(form, "textBoxBits").Text = "79x";
+            var message = Ui.AnswerNextMessageBox(DialogResult.OK);
+            Ui.Click(form, "buttonApply");
+            Assert.Contains("Invalid bit number", message());
+            Assert.Equal(794, Ui.Field<System.Collections.Generic.List<BitToGraph>>(form, "_bitsToGraph").Single().BitNumber);
+        }
+
+        [Fact]
+        public void ControllerToolsLineNumbersAndJogMoveInterrupt()
+        {
+            var form = App.ControllerToolsForm;
+            Ui.Click(form, "buttonShowLineNumbers");
+            Assert.True(App.Acr.GetBit(AcrBit.ShowProgramLineNumbers));
+            Ui.Click(form, "buttonHideLineNumbers");
+            Assert.False(App.Acr.GetBit(AcrBit.ShowProgramLineNumbers));
+
+            Ui.Get<NumericUpDown>(form, "numericJogMoveInterruptAxis").Value = 2;
+            Ui.Click(form, "buttonJogMoveInterruptEnable");
+            Ui.Click(form, "buttonJogMoveInterruptGet");
+            Assert.Equal("Enabled", Ui.Get<Label>(form, "labelJogMoveInterruptStatus").Text);
+            Ui.Click(form, "buttonJogMoveInterruptDisable");
+            Ui.Click(form, "buttonJogMoveInterruptGet");
+            Assert.Equal("Disabled", Ui.Get<Label>(form, "labelJogMoveInterruptStatus").Text);
+        }
+
+        [Fact]
+        public void EplNodeOverrideSetupModeAndWriteMask()
+        {
+            var form = App.EplNodeOverrideForm;
+            Ui.Click(form, "buttonEnterSetupMode");
+            Ui.Click(form, "buttonDisableAcrC3Writes");
+            Ui.Click(form, "buttonReadCurrentState");
+            string log = Ui.Get<TextBox>(form, "textBoxLog").Text;
+            Assert.Contains("PLC status: 114", log);
+            Assert.Contains("Disabled Writes mask: 0x01FFFF", log);
+            Ui.Click(form, "buttonEnableAcrC3Writes");
+            Ui.Click(form, "buttonExitSetupMode");
+            Assert.Equal(0, App.Acr.GetCompax3Value(1, 50, 6));
+            Assert.Equal(0, App.Acr.GetCompax3Value(1, 819, 3));
+        }
+
+        [Fact]
+        public void DirectionControlStickyJogRunsUntilStop()
+        {
+            var form = App.DirectionControlForm;
+            Ui.Get<CheckBox>(form, "checkBoxSticky").Checked = true;
+            try
+            {
+                Ui.Call(form, "ucDirectionButtons_DirectionClick", form, DirectionButton.Down);
+                Ui.Call(form, "UcDirectionButtons_DirectionMouseUp", form, DirectionButton.Down);
+                Assert.True(App.Acr.GetBit(AcrBit.JogActive(0)));
+                Ui.Call(form, "UcDirectionButtons_DirectionMouseDown", form, DirectionButton.Stop);
+                Assert.True(App.Acr.GetBit(AcrBit.JogStopping(0)) || !App.Acr.GetBit(AcrBit.JogActive(0)));
+            }
+            finally
+            {
+                App.Acr.JogOff(0);
+                Ui.Get<CheckBox>(form, "checkBoxSticky").Checked = false;
+            }
         }
     }
 }

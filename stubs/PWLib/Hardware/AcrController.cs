@@ -455,7 +455,19 @@ namespace PWLib
                     }
                     else if (c == 0x1B || c == 0x18 || c == 0x19 || c == 0x1A)
                     {
+                        // ESC interrupts programs; Ctrl-X also halts the axes and sets the kill
+                        // requests; Ctrl-Y clears them; Ctrl-Z does what Ctrl-X does and disables the drives.
                         _terminalIn.Clear();
+                        if (c != 0x19)
+                            for (int prog = 0; prog < 5; prog++)
+                                _bits.Remove(AcrBit.IsProgramRunning(prog));
+                        if (c == 0x18 || c == 0x1A)
+                            KillAllMotion();
+                        if (c == 0x19)
+                            ClearAllKills();
+                        if (c == 0x1A)
+                            for (int i = 0; i < 6; i++)
+                                SetDriveEnabled(i, false);
                         _terminalOut.Append("\r\n").Append(c == 0x1B ? "" : "^" + (char)('A' + c - 1) + "\r\n").Append("P00>");
                     }
                     else
