@@ -304,9 +304,9 @@ namespace WelvaLix.Tests
             Ui.Get<TextBox>(form, "textBoxBits").Text = "794 # At speed";
             Ui.Click(form, "buttonApply");
             Ui.Get<TextBox>(form, "textBoxBits").Text = "79x";
-            var message = Ui.AnswerNextMessageBox(DialogResult.OK);
+            var messages = Ui.AnswerMessageBoxes(DialogResult.OK);
             Ui.Click(form, "buttonApply");
-            Assert.Contains("Invalid bit number", message());
+            Assert.Contains("Invalid bit number", messages.Single());
             Assert.Equal(794, Ui.Field<System.Collections.Generic.List<BitToGraph>>(form, "_bitsToGraph").Single().BitNumber);
         }
 

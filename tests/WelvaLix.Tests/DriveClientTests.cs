@@ -173,7 +173,7 @@ namespace WelvaLix.Tests
             Assert.Contains("COM6: Node ID: 6  ", log);
 
             Ui.Get<ucComPortSelector>(form, "ucComPort").SelectedPort = "COM3";
-            Ui.AnswerNextMessageBox(DialogResult.OK);
+            Ui.AnswerMessageBoxes(DialogResult.OK);
             Ui.Click(form, "buttonResetEncoderToZero");
             Assert.Contains("Encoder was (probably) reset", Ui.Get<TextBox>(form, "textBoxLog").Text);
 

@@ -83,12 +83,13 @@ namespace WelvaLix.Tests
                 Ui.Get<NumericUpDown>(form, "numericAcrSensorId").Value = 0;
                 Ui.Get<NumericUpDown>(form, "numericDeltaTSensor").Value = 0;
                 Ui.Get<CheckBox>(form, "checkBoxNoSlope").Checked = true;
+                Ui.Click(form, "buttonClear");
                 Ui.Click(form, "buttonCapture");
                 Ui.Handler(form, "timerRefresh_Tick");
                 Assert.Equal(2, Ui.Get<TextBox>(form, "textBoxRawData").Lines.Count(l => l.Trim() != ""));
                 Assert.Equal(0.5, double.Parse(Ui.Get<Label>(form, "labelFitOffset").Text), 2);
 
-                Ui.AnswerNextMessageBox(DialogResult.OK);
+                Ui.AnswerMessageBoxes(DialogResult.OK);
                 Ui.Click(form, "buttonApplyGainOffset");
                 double reading = App.Acr.GetParam(AcrParameter.AnalogInput(0));
                 Assert.Equal(SimulatedTemperatures.Celsius(0), reading, 2);
@@ -137,7 +138,7 @@ namespace WelvaLix.Tests
             App.Acr.SetCompax3Value(1, 550, 1, 0x8611);
             Ui.Click(form, "buttonGetErrorHistory");
             Assert.Contains("550.1: 34321 Following error", Ui.Get<TextBox>(form, "textBoxDetails").Text);
-            Ui.AnswerNextMessageBox(DialogResult.OK);
+            Ui.AnswerMessageBoxes(DialogResult.OK);
             Ui.Click(form, "buttonClearErrorHistory");
             Assert.Equal(0, App.Acr.GetCompax3Value(1, 550, 1));
         }
@@ -167,6 +168,85 @@ namespace WelvaLix.Tests
                 }
                 finally { File.Delete(path); }
             }
+        }
+    
+        [Fact]
+        public void TuningSdoValueButtonsFlashAndParametersAsText()
+        {
+            var form = App.TuningForm;
+            Ui.Get<ComboBox>(form, "comboBoxAxis").SelectedItem = AcrAxis.Rotator1;
+            Ui.Get<TextBox>(form, "textBoxSdoParameterId").Text = "834.2";
+            Ui.Get<TextBox>(form, "textBoxSdoValue").Text = "90";
+            Ui.Click(form, "buttonSetSdoValue");
+            Ui.Get<TextBox>(form, "textBoxSdoValue").Text = "";
+            Ui.Click(form, "buttonGetSdoValue");
+            Assert.Equal("90", Ui.Get<TextBox>(form, "textBoxSdoValue").Text);
+
+            Ui.Get<TextBox>(form, "textBoxCompax3Parameter").Text = "2100.2";
+            Ui.Click(form, "buttonGetCompax3Value");
+            Ui.Click(form, "buttonPlus10");
+            Assert.Equal(100, App.Acr.GetCompax3Value(3, 2100, 2));
+
+            var texts = Ui.AnswerMessageBoxes(DialogResult.OK, DialogResult.OK);
+            Ui.Click(form, "buttonSaveToFlash");
+            Assert.Contains("Saved to flash in", texts[1]);
+            Assert.Equal(1, App.Acr.GetCompax3Value(3, 20, 1));
+
+            Ui.ClickItem(form, "saveAsToolStripMenuItem");
+            var textForm = Application.OpenForms.OfType<AltaNix.Forms.TextBoxForm>().Last();
+            Assert.Contains("A: 2100.2 Velocity P-term (%) = ", textForm.Message);
+            textForm.Close();
+        }
+
+        [Fact]
+        public void EndatRecordsCurrentAgainstOffsetAndSetsMotorName()
+        {
+            var form = App.EndatCommutationForm;
+            Ui.Click(form, "buttonGet");
+            Ui.Click(form, "buttonRecordValue");
+            var recorded = Ui.Field<ZedGraph.LineItem>(form, "_recordedPoints");
+            Assert.Equal(Ui.Get<ucDoubleUpDown>(form, "numericCommutationAngle").DoubleValue, recorded.Points[recorded.Points.Count - 1].X, 6);
+            Assert.True(recorded.Points[recorded.Points.Count - 1].Y > 0);
+
+            Ui.Get<TextBox>(form, "textBoxMotorName").Text = "MH105";
+            Ui.Click(form, "buttonSetMotorName");
+            Ui.Get<TextBox>(form, "textBoxMotorName").Text = "";
+            Ui.Click(form, "buttonGet");
+            Assert.Equal("MH105", Ui.Get<TextBox>(form, "textBoxMotorName").Text);
+        }
+
+        [Fact]
+        public void TemperatureDefaultsAndPlotPrimaryOpensGraphOfMirrorAndHeater()
+        {
+            var form = App.TemperatureForm;
+            App.Acr.SetParamFloat(AcrParameter.AnalogInputGain(5), 1);
+            Ui.Click(form, "buttonSetAdcParams");
+            Assert.Equal(3276.8, App.Acr.GetParam(AcrParameter.AnalogInputGain(5)), 6);
+
+            Ui.Click(form, "buttonPlotPrimary");
+            var graph = Application.OpenForms.OfType<ParkerGraphForm>().Last();
+            try
+            {
+                Assert.Equal(AcrParameter.AnalogInput(0), Ui.Field<int>(graph, "_yParameter"));
+                Assert.Equal(AcrParameter.AnalogInput(4), Ui.Field<int>(graph, "_y2Parameter"));
+            }
+            finally { graph.Close(); }
+        }
+
+        [Fact]
+        public void CalibrationParsesEditedDataAndSavesToController()
+        {
+            var form = App.TemperatureCalibrationForm;
+            Ui.Get<CheckBox>(form, "checkBoxNoSlope").Checked = false;
+            Ui.Get<TextBox>(form, "textBoxRawData").Text = "# DeltaTTemp, AcrTemp, AcrGain, AcrOffset\r\n10, 10.5, 3276.8, 0\r\n20, 21.5, 3276.8, 0\r\n";
+            Ui.Click(form, "buttonReload");
+            Assert.Equal(0.1, double.Parse(Ui.Get<Label>(form, "labelFitSlope").Text), 6);
+            Assert.Equal(-0.5, double.Parse(Ui.Get<Label>(form, "labelFitOffset").Text), 6);
+
+            App.Acr.Read();
+            Ui.AnswerMessageBoxes(DialogResult.OK);
+            Ui.Click(form, "buttonEsave");
+            Assert.Contains("ESAVE", App.Acr.Read());
         }
     }
 }

@@ -47,26 +47,27 @@ namespace WelvaLix.Tests
             (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 
         /// <summary>
-        /// Answers the next message box that opens, as a user's click would, and keeps its text.
+        /// Answers the message boxes that open next, one answer each in turn, as a user's clicks
+        /// would, and keeps their texts.
         /// </summary>
-        public static Func<string> AnswerNextMessageBox(DialogResult answer)
+        public static System.Collections.Generic.List<string> AnswerMessageBoxes(params DialogResult[] answers)
         {
-            string text = null;
+            var texts = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (!f.GetType().Name.Contains("MessageBox")) continue;
-                    timer.Stop();
-                    text = string.Join(" ", AllText(f));
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    texts.Add(string.Join(" ", AllText(f)));
                     // A modal window ends when its result is set, as its button does.
-                    f.DialogResult = answer;
+                    f.DialogResult = answers[texts.Count - 1];
+                    if (texts.Count == answers.Length) timer.Stop();
                     return;
                 }
             };
             timer.Start();
-            return () => text;
+            return texts;
         }
 
         static System.Collections.Generic.IEnumerable<string> AllText(Control c)
