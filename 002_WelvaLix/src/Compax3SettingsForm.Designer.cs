@@ -96,8 +96,8 @@ namespace WelvaLix
             // 
             this.ucCompax3GetterSetter3.AutoSize = true;
             this.ucCompax3GetterSetter3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.ucCompax3GetterSetter3.C3Index = 0;
-            this.ucCompax3GetterSetter3.C3Subindex = 0;
+            this.ucCompax3GetterSetter3.C3Index = 236;
+            this.ucCompax3GetterSetter3.C3Subindex = 57;
             this.ucCompax3GetterSetter3.LabelText = "236.57 Max mech speed";
             this.ucCompax3GetterSetter3.Location = new System.Drawing.Point(57, 73);
             this.ucCompax3GetterSetter3.Name = "ucCompax3GetterSetter3";

@@ -198,5 +198,35 @@ namespace WelvaLix.Tests
                 Assert.Equal(App.Acr.GetCompax3Value(2, 680, 8).ToString(), Ui.Get<Label>(form, "labelEncoderValue").Text);
             }
         }
+    
+        [Fact]
+        public void ScopeRecordsEachSampleAndReadsItBulkOrSlow()
+        {
+            using (var form = Connect("COM1"))
+            {
+                Ui.Get<ComboBox>(form, "comboBoxChannel1").Text = "40.4 - 125us Counter (I24)";
+                Ui.Get<ucDoubleUpDown>(form, "numericSampleInterval").IntValue = 2;
+                Ui.Get<ucDoubleUpDown>(form, "numericNumSamplesToRecord").IntValue = 50;
+                Ui.Click(form, "buttonBeginScope");
+                var sw = Stopwatch.StartNew();
+                var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
+                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 5)
+                {
+                    Thread.Sleep(20);
+                    Ui.Handler(form, "timerRefresh_Tick");
+                }
+                // Each read ends with a gap point.
+                Assert.Equal(51, points.Count);
+                Assert.Equal(2, points[10].Y - points[9].Y);
+                Assert.Equal(0.25, points[1].X - points[0].X, 6);
+                double first = points[0].Y;
+
+                Ui.Get<CheckBox>(form, "checkBoxScopeUseBulkRead").Checked = false;
+                Ui.Click(form, "buttonReadSamples");
+                points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
+                Assert.Equal(first, points[points.Count - 51].Y);
+                Assert.Equal(2, points[points.Count - 40].Y - points[points.Count - 41].Y);
+            }
+        }
     }
 }

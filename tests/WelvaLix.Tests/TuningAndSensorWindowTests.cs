@@ -248,5 +248,28 @@ namespace WelvaLix.Tests
             Ui.Click(form, "buttonEsave");
             Assert.Contains("ESAVE", App.Acr.Read());
         }
+    
+        [Fact]
+        public void ParkerGraphSearchFillsAChannelAndManualScaleHolds()
+        {
+            new WelvaLixMainForm().Dispose();
+            using (var form = new ParkerGraphForm())
+            {
+                form.Show();
+                Ui.Click(form, "buttonSearchY1Param");
+                var search = Application.OpenForms.OfType<AcrParameterSearchForm>().Last();
+                Ui.Get<TextBox>(search, "textBoxSearch").Text = "alt actual position";
+                Ui.Click(search, "buttonSelect");
+                Assert.Equal(AcrParameter.ActualPosition(1), Ui.Field<int>(form, "_yParameter"));
+                Assert.Equal("12546 - Alt Actual Position (ticks)", Ui.Get<ComboBox>(form, "comboBoxY1Parameter").Text);
+
+                Ui.AnswerInputPrompt("-5", "5");
+                Ui.ClickItem(form, "y1ScaleManualToolStripMenuItem");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                var graph = Ui.Get<ZedGraph.ZedGraphControl>(form, "graph");
+                Assert.Equal(-5, graph.GraphPane.YAxis.Scale.Min);
+                Assert.Equal(5, graph.GraphPane.YAxis.Scale.Max);
+            }
+        }
     }
 }

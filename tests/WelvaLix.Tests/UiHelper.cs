@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -68,6 +69,31 @@ namespace WelvaLix.Tests
             };
             timer.Start();
             return texts;
+        }
+
+        /// <summary>Fills the next input prompt's boxes in order and confirms it, as a user does.</summary>
+        public static void AnswerInputPrompt(params string[] values)
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Input" && f.Modal);
+                if (prompt == null) return;
+                timer.Stop();
+                var boxes = Descendants(prompt).OfType<TextBox>().ToList();
+                for (int i = 0; i < values.Length; i++) boxes[i].Text = values[i];
+                prompt.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (var d in Descendants(child)) yield return d;
+            }
         }
 
         static System.Collections.Generic.IEnumerable<string> AllText(Control c)
