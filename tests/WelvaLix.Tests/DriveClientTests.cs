@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,9 +38,14 @@ namespace WelvaLix.Tests
                 Assert.Equal("Node 2: Altitude", Ui.Get<Label>(form, "labelNodeName").Text);
                 Assert.Equal("Compax3 Client - Node 2: Altitude", form.Text);
                 Assert.Equal("COM2", App.Settings.Compax3ClientComPort.Value);
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Contains("Output stage enabled", Ui.Get<TextBox>(form, "textBoxDriveStatus").Text);
                 Ui.Click(form, "buttonDisconnect");
                 Assert.Equal("Disconnected", Ui.Get<Label>(form, "labelNodeName").Text);
             }
+            var messages = Ui.AnswerMessageBoxes(DialogResult.OK);
+            using (Connect("COM9"))
+                Assert.Contains("Unable to connect: ", messages.Single());
         }
 
         [Fact]
@@ -226,6 +232,25 @@ namespace WelvaLix.Tests
                 points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
                 Assert.Equal(first, points[points.Count - 51].Y);
                 Assert.Equal(2, points[points.Count - 40].Y - points[points.Count - 41].Y);
+            }
+        }
+    
+        [Fact]
+        public void LowLevelSignalGeneratorValuesShowInItsStatus()
+        {
+            using (var form = Connect("COM3"))
+            {
+                Ui.Get<ucDoubleUpDown>(form, "numericSGRealPart").DoubleValue = 0.5;
+                Ui.Click(form, "buttonSGSetRealPart");
+                Ui.Get<ucDoubleUpDown>(form, "numericSGTarget").IntValue = 7;
+                Ui.Click(form, "buttonSGSetTarget");
+                Ui.Get<CheckBox>(form, "checkBoxRefreshSignalGenStatus").Checked = true;
+                Ui.Handler(form, "timerRefresh_Tick");
+                string status = Ui.Get<TextBox>(form, "textBoxSignalGenStatus").Text;
+                Assert.Contains("2350.5 RealPartC: 0.5", status);
+                Assert.Contains("2350.3 Target: 7", status);
+                Ui.Click(form, "buttonSGSetTargetZero");
+                Assert.Equal(0, App.Acr.GetCompax3Value(3, 2350, 3));
             }
         }
     }
