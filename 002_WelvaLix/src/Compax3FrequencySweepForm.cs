@@ -29,8 +29,6 @@ namespace WelvaLix
             _phase.IsY2Axis = true;
         }
 
-        public IPointList GainPoints => _gain.Points;
-        public IPointList PhasePoints => _phase.Points;
 
         public void AddSample(double frequencyHz, double gainDb, double phaseDegs)
         {

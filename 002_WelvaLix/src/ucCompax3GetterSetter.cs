@@ -31,8 +31,6 @@ namespace WelvaLix
         public string LabelText { get => _label.Text; set => _label.Text = value; }
         public Func<int> NodeIdGetter { get; set; }
 
-        public string ValueText { get => _value.Text; set => _value.Text = value; }
-
         public void GetValue()
         {
             _lastValue = App.Acr.GetCompax3Value(NodeIdGetter(), C3Index, C3Subindex);

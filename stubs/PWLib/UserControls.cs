@@ -198,9 +198,6 @@ namespace PWLib.UserControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string CommandText { get => _input.Text; set => _input.Text = value; }
 
-        [Browsable(false)]
-        public string OutputText => _output.Text;
-
         /// <summary>Sends the input line as a command, as Return does.</summary>
         public void EnterCommand()
         {

@@ -109,7 +109,6 @@ namespace TalviRen
         readonly DateTime _time;
         Timestamp(DateTime time) { _time = time; }
         public static Timestamp Now => new Timestamp(DateTime.Now);
-        public DateTime DateTime => _time;
         public string YearToMillisecond() => _time.ToString("yyyy-MM-dd HH.mm.ss.fff", CultureInfo.InvariantCulture);
         public string YearToSecond() => _time.ToString("yyyy-MM-dd HH.mm.ss", CultureInfo.InvariantCulture);
         public override string ToString() => YearToMillisecond();

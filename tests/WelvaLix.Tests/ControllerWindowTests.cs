@@ -15,7 +15,7 @@ namespace WelvaLix.Tests
             terminal.CommandText = command;
             terminal.EnterCommand();
             Ui.Handler(form, "TimerRefresh_Tick");
-            return terminal.OutputText;
+            return Ui.Field<TextBox>(terminal, "_output").Text;
         }
 
         [Fact]

@@ -24,10 +24,10 @@ namespace WelvaLix.Tests
         {
             var terminalForm = (Compax3TerminalForm)typeof(Compax3ClientForm).GetField("_c3TerminalForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             var terminal = Ui.Get<ucTextTerminal>(terminalForm, "ucTerminal");
-            int before = terminal.OutputText.Length;
+            int before = Ui.Field<TextBox>(terminal, "_output").Text.Length;
             terminal.CommandText = command;
             terminal.EnterCommand();
-            return terminal.OutputText.Substring(before);
+            return Ui.Field<TextBox>(terminal, "_output").Text.Substring(before);
         }
 
         [Fact]
@@ -109,8 +109,8 @@ namespace WelvaLix.Tests
                     Ui.Handler(form, "timerRefresh_Tick");
                 }
                 Assert.Contains("Frequency sweep finished", Ui.Get<TextBox>(form, "textBoxSignalGenLog").Text);
-                Assert.Equal(2, sweep.GainPoints.Count);
-                Assert.Equal(80, sweep.GainPoints[1].X, 3);
+                Assert.Equal(2, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points.Count);
+                Assert.Equal(80, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points[1].X, 3);
 
                 Ui.Click(form, "buttonSweepStart");
                 Ui.Handler(form, "timerRefresh_Tick");

@@ -22,13 +22,13 @@ namespace WelvaLix.Tests
             {
                 Ui.Click(form, "buttonRun");
                 App.Acr.Jog(1, 1, 0, 0, 0);
-                while (form.Tester.Step())
+                while (Ui.Field<SystemTester>(form, "_tester").Step())
                     Thread.Sleep(20);
                 App.Acr.JogOff(1);
 
-                string html = File.ReadAllText(form.Tester.ReportPath);
+                string html = File.ReadAllText(Ui.Field<SystemTester>(form, "_tester").ReportPath);
                 Assert.Contains("Test #2: Jog", html);
-                string reportDir = Path.GetDirectoryName(form.Tester.ReportPath);
+                string reportDir = Path.GetDirectoryName(Ui.Field<SystemTester>(form, "_tester").ReportPath);
                 string csv = Path.Combine(reportDir, "Test002 Jog", "002 wait 0.3.csv");
                 var rows = File.ReadAllLines(csv);
                 Assert.StartsWith("# TimeSec, PosDegs", rows[0]);

@@ -130,7 +130,7 @@ namespace WelvaLix.Tests
             var form = App.Compax3SettingsForm;
             var getterSetter = Ui.Get<ucCompax3GetterSetter>(form, "ucCompax3GetterSetter4");
             getterSetter.GetValue();
-            getterSetter.ValueText = "150";
+            Ui.Get<TextBox>(getterSetter, "textBoxValue").Text = "150";
             getterSetter.SetValue();
             Assert.Equal(150, App.Acr.GetCompax3Value(1, 402, 1));
             App.Acr.SetCompax3Value(1, 402, 1, 200);

@@ -121,8 +121,6 @@ namespace PWLib.Hardware.Parker
                 SignalGeneratorStartSeconds = Seconds;
         }
 
-        public IEnumerable<KeyValuePair<long, object>> Objects { get { lock (_objects) return new List<KeyValuePair<long, object>>(_objects); } }
-
         public static double Seconds => _clock.Elapsed.TotalSeconds;
 
         public void ClearErrorHistory()
