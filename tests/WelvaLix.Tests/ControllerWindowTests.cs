@@ -278,10 +278,16 @@ namespace WelvaLix.Tests
                 Assert.False(App.Acr.GetBit(AcrBit.KillAllMotionRequest(1)));
 
                 App.Acr.SetCompax3Value(2, 231, 20, 42);
-                Ui.Click(form, "buttonGetCommutationInfo");
-                Assert.Contains("Altitude:" + System.Environment.NewLine + "  Offset: 42.000", Ui.Get<TextBox>(form, "textBoxCommutationStatus").Text);
                 Ui.Click(form, "buttonResetAltCommutation");
-                Assert.Equal(0, App.Acr.GetCompax3Value(2, 231, 20));
+                Ui.Click(form, "buttonGetCommutationInfo");
+                string info = Ui.Get<TextBox>(form, "textBoxCommutationStatus").Text;
+                Assert.Contains("Altitude:" + System.Environment.NewLine + "  Offset: 42.000", info);
+                Assert.Matches("Iterations: [1-9]", info.Substring(info.IndexOf("Altitude:")));
+
+                App.Acr.SetBit(24, true);
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.True(Ui.Get<Label>(form, "labelHaltButtonPressed").Visible);
+                App.Acr.SetBit(24, false);
 
                 Ui.Click(form, "buttonGetReferenceCurrent");
                 Assert.Equal(1500, Ui.Get<ucDoubleUpDown>(form, "numericAzmReferenceCurrent").IntValue);

@@ -60,7 +60,8 @@ namespace PWLib
         /// <summary>The stand-in is always reachable.</summary>
         public bool IsOffline => false;
 
-        public bool IsHaltButtonPressed => false;
+        /// <summary>The halt button is wired to a digital input (bit 24, the stand-in's choice).</summary>
+        public bool IsHaltButtonPressed => GetBit(24);
 
         #region Simulation
 
@@ -274,21 +275,36 @@ namespace PWLib
 
         public void ResetDrive(int axis) => Compax3Drive.Node(axis + 1).Set(550, 1, 0);
 
+        /// <summary>
+        /// Runs the drive's commutation search: the rotor turns from its electrical angle to the
+        /// motor offset, a step of at most 45 electrical degrees an iteration at 90 degrees a second.
+        /// The results go into the drive's objects 2190.10-13 (the stand-in's numbers).
+        /// </summary>
         public void ResetCommutation(int axis)
         {
             var drive = Compax3Drive.Node(axis + 1);
-            drive.Set(231, 20, 0);
+            double electrical;
+            lock (_lock)
+                electrical = (_axes[axis].PositionTicks % 4096 + 4096) % 4096 / 4096 * 360;
+            double movement = MathUtilDegs(electrical - Convert.ToDouble(drive.Get(231, 20)));
+            int iterations = 1 + (int)Math.Ceiling(Math.Abs(movement) / 45);
+            double seconds = Math.Abs(movement) / 90;
+            drive.Set(2190, 10, movement);
+            drive.Set(2190, 11, seconds > 0 ? Math.Abs(movement) / seconds : 0);
+            drive.Set(2190, 12, seconds);
+            drive.Set(2190, 13, iterations);
         }
+
+        static double MathUtilDegs(double degs) => degs - 360 * Math.Round(degs / 360);
 
         public int GetCompax3ErrorCode(int axis) => Convert.ToInt32(Compax3Drive.Node(axis + 1).Get(550, 1));
 
-        // Commutation results of the drive's last commutation search, by drive node. The search in the
-        // stand-in settles at the motor offset object (degrees) with a fixed movement, speed, time and count.
+        // Results of the drive's last commutation search, by drive node (see ResetCommutation).
         public double GetCommutationOffset(int node) => Convert.ToDouble(Drive(node).Get(231, 20));
-        public double GetCommutationMovement(int node) => 1.5;
-        public double GetCommutationMaxSpeed(int node) => 0.25;
-        public double GetCommutationElapsedTimeSeconds(int node) => 2.0;
-        public int GetCommutationIterations(int node) => 3;
+        public double GetCommutationMovement(int node) => Convert.ToDouble(Drive(node).Get(2190, 10));
+        public double GetCommutationMaxSpeed(int node) => Convert.ToDouble(Drive(node).Get(2190, 11));
+        public double GetCommutationElapsedTimeSeconds(int node) => Convert.ToDouble(Drive(node).Get(2190, 12));
+        public int GetCommutationIterations(int node) => Convert.ToInt32(Drive(node).Get(2190, 13));
 
         /// <summary>RMS current of an axis's motor as a share of the reference current given.</summary>
         public double GetCurrentMilliampsRms(int axis, double referenceMilliamps)
