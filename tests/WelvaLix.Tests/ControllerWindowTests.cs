@@ -204,6 +204,11 @@ namespace WelvaLix.Tests
                 Assert.InRange(edge, -10, 10);
                 transitions.GenerateReport();
                 Assert.Contains("Rot1CwRegion", Ui.Get<TextBox>(transitions, "textBoxMeasurements").Text);
+                Ui.AnswerMessageBoxes(DialogResult.OK);
+                Ui.ClickItem(transitions, "saveRotator1Report3ToolStripMenuItem");
+                string saved = System.IO.File.ReadAllText("Rotator1 sensor measurements.txt");
+                System.IO.File.Delete("Rotator1 sensor measurements.txt");
+                Assert.Contains("***ROTATOR 1***", saved);
             }
             finally
             {

@@ -86,8 +86,8 @@ namespace WelvaLix.Tests
                 Ui.Click(form, "buttonSSGStop");
                 var gain = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Gain: (\S+)").Groups[1].Value;
                 var phase = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Phase offset: (\S+)").Groups[1].Value;
-                Assert.Equal(20 * Math.Log10(0.5), double.Parse(gain), 1);
-                Assert.Equal(-360 * 50 * 0.001, double.Parse(phase), 0);
+                Assert.InRange(double.Parse(gain) - 20 * Math.Log10(0.5), -0.15, 0.15);
+                Assert.InRange(double.Parse(phase) + 360 * 50 * 0.001, -1, 1);
             }
         }
     

@@ -62,7 +62,7 @@ namespace WelvaLix.Tests
                 Ui.Handler(form, "timerRefresh_Tick");
                 var grid = Ui.Get<DataGridView>(form, "dataGridTemps");
                 Assert.Equal("Primary Mirror", grid.Rows[0].Cells[0].Value);
-                Assert.Equal(SimulatedTemperatures.Celsius(3) + 0, (double)grid.Rows[3].Cells[1].Value, 0);
+                Assert.InRange((double)grid.Rows[3].Cells[1].Value - SimulatedTemperatures.Celsius(3), -0.05, 0.05);
                 Assert.Equal(AcrParameter.AnalogInput(3), grid.Rows[3].Cells[4].Value);
                 Ui.Get<CheckBox>(form, "checkBoxHeaterM2").Checked = true;
                 Assert.True(App.Acr.GetBit(AcrBit.PW1000.SecondaryHeater));
@@ -92,7 +92,7 @@ namespace WelvaLix.Tests
                 Ui.AnswerMessageBoxes(DialogResult.OK);
                 Ui.Click(form, "buttonApplyGainOffset");
                 double reading = App.Acr.GetParam(AcrParameter.AnalogInput(0));
-                Assert.Equal(SimulatedTemperatures.Celsius(0), reading, 2);
+                Assert.InRange(reading - SimulatedTemperatures.Celsius(0), -0.01, 0.01);
             }
             finally
             {
@@ -162,9 +162,9 @@ namespace WelvaLix.Tests
                     var lines = File.ReadAllLines(path);
                     var y1 = lines.Skip(1).TakeWhile(l => !l.StartsWith("#")).ToList();
                     Assert.Equal(2, y1.Count);
-                    Assert.Equal(SimulatedTemperatures.RawSignal(0) * 3276.8, double.Parse(y1[1].Split(',')[1]), 0);
+                    Assert.InRange(double.Parse(y1[1].Split(',')[1]) - SimulatedTemperatures.RawSignal(0) * 3276.8, -0.05, 0.05);
                     double azm = App.Acr.GetActualPositionTicks(0) / App.AxisScalingFactors[0];
-                    Assert.Equal(azm, double.Parse(lines.Last().Split(',')[1]), 0);
+                    Assert.InRange(double.Parse(lines.Last().Split(',')[1]) - azm, -0.01, 0.01);
                 }
                 finally { File.Delete(path); }
             }

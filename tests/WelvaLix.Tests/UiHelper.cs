@@ -48,7 +48,8 @@ namespace WelvaLix.Tests
             (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 
         /// <summary>
-        /// Answers the message boxes that open next, one answer each in turn, as a user's clicks
+        /// Answers the message boxes and file dialogs that open next (a file dialog takes the name
+        /// the window offers), one answer each in turn, as a user's clicks
         /// would, and keeps their texts.
         /// </summary>
         public static System.Collections.Generic.List<string> AnswerMessageBoxes(params DialogResult[] answers)
@@ -59,10 +60,15 @@ namespace WelvaLix.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    if (!(f.GetType().Name.Contains("MessageBox") || f.GetType().FullName.Contains("CommonDialog")) || f.DialogResult != DialogResult.None) continue;
                     texts.Add(string.Join(" ", AllText(f)));
-                    // A modal window ends when its result is set, as its button does.
-                    f.DialogResult = answers[texts.Count - 1];
+                    // A modal window ends when its result is set, as its button does; a file
+                    // dialog's own Save or Open button takes the name it shows.
+                    var fileButton = Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+                    if (fileButton != null && answers[texts.Count - 1] == DialogResult.OK)
+                        fileButton.PerformClick();
+                    else
+                        f.DialogResult = answers[texts.Count - 1];
                     if (texts.Count == answers.Length) timer.Stop();
                     return;
                 }
