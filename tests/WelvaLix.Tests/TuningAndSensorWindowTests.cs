@@ -133,7 +133,7 @@ namespace WelvaLix.Tests
             Ui.Get<TextBox>(getterSetter, "textBoxValue").Text = "150";
             getterSetter.SetValue();
             Assert.Equal(150, App.Acr.GetCompax3Value(1, 402, 1));
-            App.Acr.SetCompax3Value(1, 402, 1, 200);
+            App.Acr.SetCompax3Value(1, 402, 1, 100);
 
             App.Acr.SetCompax3Value(1, 550, 1, 0x8611);
             Ui.Click(form, "buttonGetErrorHistory");
@@ -270,6 +270,69 @@ namespace WelvaLix.Tests
                 Assert.Equal(-5, graph.GraphPane.YAxis.Scale.Min);
                 Assert.Equal(5, graph.GraphPane.YAxis.Scale.Max);
             }
+        }
+    
+        [Fact]
+        public void CalibrationSaveWritesDataTextAndPlotImage()
+        {
+            var form = App.TemperatureCalibrationForm;
+            Ui.Get<TextBox>(form, "textBoxRawData").Text = "# DeltaTTemp, AcrTemp, AcrGain, AcrOffset\r\n10, 10.5, 3276.8, 0\r\n";
+            Ui.Click(form, "buttonReload");
+            var before = Directory.GetFiles(".", "Sensor*");
+            Ui.AnswerMessageBoxes(DialogResult.OK, DialogResult.OK);
+            Ui.Click(form, "buttonSaveData");
+            var written = Directory.GetFiles(".", "Sensor*").Except(before).ToList();
+            try
+            {
+                var txt = written.Single(f => f.EndsWith(".txt"));
+                Assert.Matches(@"Sensor0 \d{8}_\d{6} gain 3276.800 offset 0.000.txt$", txt);
+                Assert.Contains("10, 10.5, 3276.8, 0", File.ReadAllText(txt));
+                Assert.Single(written, f => f.EndsWith(".png"));
+            }
+            finally { written.ForEach(File.Delete); }
+        }
+
+        [Fact]
+        public void ParkerGraphExportButtonWritesThePlottedData()
+        {
+            using (var form = new ParkerGraphForm())
+            {
+                form.Show();
+                form.SetY1Parameter(AcrParameter.GlobalSystemClock, "Clock");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Ui.AnswerMessageBoxes(DialogResult.OK);
+                Ui.Click(form, "buttonExport");
+                try
+                {
+                    var lines = File.ReadAllLines("graph data.csv");
+                    Assert.EndsWith(", 6916 - Clock", lines[0]);
+                    Assert.True(double.Parse(lines[1].Split(',')[1]) > 0);
+                }
+                finally { File.Delete("graph data.csv"); }
+            }
+        }
+
+        [Fact]
+        public void UnwrapOffsetsOneEncoderByADegreeAndClearsErrors()
+        {
+            var form = App.UnwindEncodersForm;
+            double before = App.Acr.GetActualPositionTicks(2) / App.Acr.GetEncoderScalingFactor(2);
+            Ui.Click(form, "buttonPlusOne2");
+            Assert.Equal(before + 1, App.Acr.GetActualPositionTicks(2) / App.Acr.GetEncoderScalingFactor(2), 3);
+            Ui.Click(form, "buttonMinusOne2");
+            Ui.Click(form, "buttonClear");
+            Assert.All(Ui.Field<bool[]>(form, "sawError"), b => Assert.False(b));
+        }
+
+        [Fact]
+        public void Compax3SettingsDetailsShowTheChecklist()
+        {
+            var form = App.Compax3SettingsForm;
+            Ui.Click(form, "buttonGetDetails");
+            string details = Ui.Get<TextBox>(form, "textBoxDetails").Text;
+            Assert.Contains("Freq:                             16 kHz", details);
+            Assert.Contains("Continuous / Peak amps:           1.5 / 3.0", details);
+            Assert.Contains("Drive model: C3S025V2", details);
         }
     }
 }

@@ -394,7 +394,7 @@ namespace PWLib
         object LiveValue(int node, int index, int sub)
         {
             if (node < 1 || node > 6) return null;
-            double reference = Convert.ToInt32(Drive(node).Get(231, 7));
+            double reference = Convert.ToInt32(Drive(node).Get(Compax3Parameter.ReferenceCurrentMilliamps.Index, Compax3Parameter.ReferenceCurrentMilliamps.Subindex));
             double ma = GetCurrentMilliampsRms(node - 1, reference);
             if (index == 688 && sub == 19) return (long)Math.Round(ma);
             if (index == 683 && sub == 6) return 100.0 * ma / reference;

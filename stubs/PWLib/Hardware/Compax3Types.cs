@@ -31,10 +31,10 @@ namespace PWLib.Hardware.Parker
 
         public static readonly List<Compax3Parameter> All = new List<Compax3Parameter>();
         // The object numbers of the named parameters are the stand-in's own choice.
-        public static readonly Compax3Parameter ReferenceCurrentMilliamps = new Compax3Parameter(231, 7, 1500);
-        public static readonly Compax3Parameter PositiveCurrentLimitPercent = new Compax3Parameter(402, 1, 200);
-        public static readonly Compax3Parameter PeakCurrentTime = new Compax3Parameter(402, 3, 500);
-        public static readonly Compax3Parameter SwitchingFrequencyDoubling = new Compax3Parameter(236, 148, 3);
+        public static readonly Compax3Parameter ReferenceCurrentMilliamps = new Compax3Parameter(2190, 20, 1500);
+        public static readonly Compax3Parameter PositiveCurrentLimitPercent = new Compax3Parameter(402, 3, 200);
+        public static readonly Compax3Parameter PeakCurrentTime = new Compax3Parameter(2190, 22, 500);
+        public static readonly Compax3Parameter SwitchingFrequencyDoubling = new Compax3Parameter(2190, 21, 3);
         public static readonly Compax3Parameter TrackingErrorLimitIncrements = new Compax3Parameter(2200, 20, 1000.0);
         public static readonly Compax3Parameter TrackingErrorTime500us = new Compax3Parameter(2200, 21, 20);
         public static readonly Compax3Parameter MotorUtilizationPercentPeak = new Compax3Parameter(683, 5, 0.0);
@@ -95,7 +95,7 @@ namespace PWLib.Hardware.Parker
             Add(20, 1, C3DataType.I24, "Save to flash"); Add(20, 10, C3DataType.I24, "Load from flash");
             Add(40, 2, C3DataType.I48, "System counter"); Add(40, 4, C3DataType.I24, "125us Counter");
             Add(50, 2, C3DataType.I24, "PLC mode request"); Add(50, 6, C3DataType.I24, "PLC status");
-            Add(231, 7, C3DataType.I24, "Reference current (mA)"); Add(231, 20, C3DataType.I24, "Commutation offset");
+            Add(231, 7, C3DataType.I24, "Maximum speed"); Add(2190, 20, C3DataType.I24, "Reference current (mA)"); Add(231, 20, C3DataType.I24, "Commutation offset");
             Add(236, 29, C3DataType.I24, "Principal frame angle"); Add(236, 35, C3DataType.RealNumber, "Scale factor");
             Add(236, 48, C3DataType.I24, "Feedback inversions");
             for (int i = 1; i <= 32; i++) Add(550, i, C3DataType.I24, "Error history " + i);

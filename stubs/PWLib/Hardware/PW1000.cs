@@ -192,9 +192,9 @@ namespace PWLib.Parker
         [Category("Velocity loop"), DisplayName("A: 2100.2 Velocity P-term (%)")] public int VelocityPTerm { get; set; }
         [Category("Following error"), DisplayName("B: 2200.20 Following error window")] public double FollowingErrorWindow { get; set; }
         [Category("Following error"), DisplayName("C: 2200.21 Following error time (500 us)")] public int FollowingErrorTime { get; set; }
-        [Category("Current"), DisplayName("D: 231.7 Reference current (mA)")] public int ReferenceCurrent { get; set; }
-        [Category("Current"), DisplayName("E: 402.1 Positive current limit (%)")] public int PositiveCurrentLimit { get; set; }
-        [Category("Current"), DisplayName("F: 402.3 Peak current time (ms)")] public int PeakCurrentTime { get; set; }
+        [Category("Current"), DisplayName("D: 2190.20 Reference current (mA)")] public int ReferenceCurrent { get; set; }
+        [Category("Current"), DisplayName("E: 402.3 Positive current limit (%)")] public int PositiveCurrentLimit { get; set; }
+        [Category("Current"), DisplayName("F: 2190.22 Peak current time (ms)")] public int PeakCurrentTime { get; set; }
         [Category("Feedback"), DisplayName("G: 236.35 Scale factor")] public double ScaleFactor { get; set; }
 
         public void ResetAllProperties()
