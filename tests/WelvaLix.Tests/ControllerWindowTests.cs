@@ -374,5 +374,39 @@ namespace WelvaLix.Tests
                 Ui.Get<CheckBox>(form, "checkBoxSticky").Checked = false;
             }
         }
+    
+        [Fact]
+        public void CommBenchmarkGetParamsRepeatsUntilUnticked()
+        {
+            var form = App.CommBenchmarkForm;
+            Ui.Get<RadioButton>(form, "radioButtonGetParam").Checked = true;
+            Ui.Get<ucDoubleUpDown>(form, "numericNumRequests").IntValue = 10;
+            Ui.Get<CheckBox>(form, "checkBoxRepeat").Checked = true;
+            Ui.Click(form, "buttonStart");
+            var timer = Ui.Field<System.Windows.Forms.Timer>(form, "timerRefresh");
+            Assert.True(timer.Enabled);
+            Ui.Get<CheckBox>(form, "checkBoxRepeat").Checked = false;
+            Ui.Handler(form, "timerRefresh_Tick");
+            Assert.False(timer.Enabled);
+            Assert.Contains("Msec per request:", Ui.Get<TextBox>(form, "textBoxResults").Text);
+        }
+
+        [Fact]
+        public void EplNodeOverrideAutoPollShowsTheStatusWord()
+        {
+            var form = App.EplNodeOverrideForm;
+            form.Show();
+            try
+            {
+                Ui.Get<CheckBox>(form, "checkBoxAutoGetStatusWord").Checked = true;
+                Ui.Handler(form, "timerGetStatus_Tick");
+                Assert.StartsWith("0x032", Ui.Get<TextBox>(form, "textBoxStatusWord").Text);
+            }
+            finally
+            {
+                Ui.Get<CheckBox>(form, "checkBoxAutoGetStatusWord").Checked = false;
+                form.Hide();
+            }
+        }
     }
 }

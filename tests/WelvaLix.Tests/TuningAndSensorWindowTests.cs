@@ -334,5 +334,75 @@ namespace WelvaLix.Tests
             Assert.Contains("Continuous / Peak amps:           1.5 / 3.0", details);
             Assert.Contains("Drive model: C3S025V2", details);
         }
+    
+        [Fact]
+        public void TemperatureFanRunsItsDutyCycle()
+        {
+            var form = App.TemperatureForm;
+            form.Show();
+            try
+            {
+                Ui.Get<ucDoubleUpDown>(form, "numericOnForZone1").DoubleValue = 1000;
+                Ui.Get<ucDoubleUpDown>(form, "numericOffForZone1").DoubleValue = 0;
+                Ui.Get<CheckBox>(form, "checkBoxFanControlZone1").Checked = true;
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.True(App.Acr.GetBit(AcrBit.PW1000.FanZone1Rear));
+            }
+            finally
+            {
+                Ui.Get<CheckBox>(form, "checkBoxFanControlZone1").Checked = false;
+                App.Acr.SetBit(AcrBit.PW1000.FanZone1Rear, false);
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void CalibrationTimedCaptureAndDefaults()
+        {
+            var form = App.TemperatureCalibrationForm;
+            form.Show();
+            try
+            {
+                Ui.Get<ucComPortSelector>(form, "comPortSelector").SelectedPort = "COM9";
+                Ui.Click(form, "buttonConnect");
+                Ui.Click(form, "buttonClear");
+                Ui.Get<NumericUpDown>(form, "numericCaptureTimeSec").Value = 0.1m;
+                Ui.Handler(form, "timerRefresh_Tick");
+                Ui.Click(form, "buttonArmCapture");
+                Thread.Sleep(150);
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Equal(2, Ui.Get<TextBox>(form, "textBoxRawData").Lines.Count(l => l.Trim() != ""));
+
+                App.Acr.SetParamFloat(AcrParameter.AnalogInputOffset(0), 3);
+                Ui.AnswerMessageBoxes(DialogResult.OK);
+                Ui.Click(form, "buttonSetDefaultGainOffset");
+                Assert.Equal(0, App.Acr.GetParam(AcrParameter.AnalogInputOffset(0)));
+            }
+            finally
+            {
+                Ui.Get<NumericUpDown>(form, "numericCaptureTimeSec").Value = 15;
+                form.Hide();
+            }
+        }
+
+        [Fact]
+        public void TuningRebootsLoadsFromFlashAndFindsObjects()
+        {
+            var form = App.TuningForm;
+            Ui.Get<ComboBox>(form, "comboBoxAxis").SelectedItem = AcrAxis.Focuser1;
+            var texts = Ui.AnswerMessageBoxes(DialogResult.OK, DialogResult.OK);
+            Ui.Click(form, "buttonLoadFromFlash");
+            Assert.Contains("Loaded from flash in", texts[1]);
+            Assert.Equal(1, App.Acr.GetCompax3Value(5, 20, 10));
+
+            Ui.AnswerMessageBoxes(DialogResult.OK);
+            Ui.Click(form, "buttonReboot");
+            Assert.Equal(10, App.Acr.GetCompax3Value(5, 1100, 1));
+
+            Ui.Click(form, "buttonFindCompax3Parameter");
+            var search = Application.OpenForms.OfType<Compax3ObjectSearchForm>().Last();
+            Assert.True(search.Visible);
+            search.Close();
+        }
     }
 }
