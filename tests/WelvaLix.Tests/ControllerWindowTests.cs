@@ -408,5 +408,56 @@ namespace WelvaLix.Tests
                 form.Hide();
             }
         }
+    
+        [Fact]
+        public void FindHomeStopCancelsAndGotoEndsAtTarget()
+        {
+            var form = App.FindHomeForm;
+            Ui.Get<ComboBox>(form, "comboBoxSelectedAxis").SelectedItem = AcrAxis.Focuser1;
+            Ui.Get<ucDoubleUpDown>(form, "numericInitialSpeed").DoubleValue = 1000;
+            Ui.Click(form, "buttonFindHome");
+            Ui.Handler(form, "TimerRefresh_Tick");
+            Ui.Click(form, "buttonStop");
+            Ui.Handler(form, "TimerRefresh_Tick");
+            Assert.Contains("Cancelled", Ui.Get<TextBox>(form, "textBoxLog").Text);
+            Assert.Null(Ui.Field<object>(form, "_findHomeScript"));
+            Assert.False(App.Acr.GetBit(AcrBit.JogActive(4)));
+
+            Ui.Get<ucDoubleUpDown>(form, "numericInitialSpeed").DoubleValue = 40000;
+            Ui.Get<ucDoubleUpDown>(form, "numericFinalSpeed").DoubleValue = 2000;
+            Ui.Get<CheckBox>(form, "checkBoxResetEncoder").Checked = false;
+            Ui.Get<CheckBox>(form, "checkBoxSetLimits").Checked = true;
+            Ui.Get<ucDoubleUpDown>(form, "numericNegativeLimit").DoubleValue = -10;
+            Ui.Get<ucDoubleUpDown>(form, "numericPositiveLimit").DoubleValue = 900;
+            Ui.Get<CheckBox>(form, "checkBoxGotoAfterHoming").Checked = true;
+            Ui.Get<ucDoubleUpDown>(form, "numericGotoAfterHoming").DoubleValue = 500;
+            Ui.Click(form, "buttonFindHome");
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (Ui.Field<object>(form, "_findHomeScript") != null && sw.Elapsed.TotalSeconds < 5)
+            {
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Thread.Sleep(2);
+            }
+            try
+            {
+                Assert.Equal(900, App.Acr.GetParam(AcrParameter.PositiveSoftLimitPosition(4)));
+                Assert.InRange(App.Acr.GetActualPositionTicks(4) / App.Acr.GetEncoderScalingFactor(4), 500, 520);
+            }
+            finally
+            {
+                App.Acr.SetSoftwareLimitsEnabled(4, false);
+                Ui.Get<CheckBox>(form, "checkBoxSetLimits").Checked = false;
+                Ui.Get<CheckBox>(form, "checkBoxGotoAfterHoming").Checked = false;
+            }
+        }
+
+        [Fact]
+        public void AxisControlResetDriveClearsItsError()
+        {
+            var form = App.AxisControlForm;
+            App.Acr.SetCompax3Value(2, 550, 1, 0x8611);
+            Ui.Click(form, "buttonResetAlt");
+            Assert.Equal(0, App.Acr.GetCompax3ErrorCode(1));
+        }
     }
 }

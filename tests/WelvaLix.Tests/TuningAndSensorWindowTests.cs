@@ -404,5 +404,74 @@ namespace WelvaLix.Tests
             Assert.True(search.Visible);
             search.Close();
         }
+    
+        [Fact]
+        public void ParkerGraphRmsScaleCentresOnZeroAndZoomNarrowsX()
+        {
+            using (var form = new ParkerGraphForm())
+            {
+                form.Show();
+                form.SetY1Parameter(AcrParameter.AnalogInput(0), "Primary Mirror");
+                Ui.AnswerInputPrompt("2", "3", "y");
+                Ui.ClickItem(form, "y1ScaleRMSToolStripMenuItem");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                var pane = Ui.Get<ZedGraph.ZedGraphControl>(form, "graph").GraphPane;
+                Assert.Equal(-pane.YAxis.Scale.Max, pane.YAxis.Scale.Min, 6);
+                Assert.True(pane.YAxis.Scale.Max >= 3 * 12);
+
+                double span = pane.XAxis.Scale.Max - pane.XAxis.Scale.Min;
+                Ui.Click(form, "buttonZoomIn");
+                Assert.Equal(span * 2 / 3, pane.XAxis.Scale.Max - pane.XAxis.Scale.Min, 6);
+            }
+        }
+
+        [Fact]
+        public void TemperatureRowDoubleClickGraphsThatChannel()
+        {
+            var form = App.TemperatureForm;
+            Ui.Call(form, "dataGridTemps_CellDoubleClick", form, new DataGridViewCellEventArgs(0, 2));
+            var graph = Application.OpenForms.OfType<ParkerGraphForm>().Last();
+            try
+            {
+                Assert.Equal(AcrParameter.AnalogInput(2), Ui.Field<int>(graph, "_yParameter"));
+                Assert.Equal(AcrParameter.AnalogInput(2) + " - M3 Mirror", Ui.Get<ComboBox>(graph, "comboBoxY1Parameter").Text);
+            }
+            finally { graph.Close(); }
+        }
+
+        [Fact]
+        public void EndatSavesToFlashAfterConfirming()
+        {
+            var form = App.EndatCommutationForm;
+            App.Acr.SetCompax3Value(1, 20, 1, 0);
+            var texts = Ui.AnswerMessageBoxes(DialogResult.Cancel);
+            Ui.Click(form, "buttonSaveToFlash");
+            Assert.Equal(0, App.Acr.GetCompax3Value(1, 20, 1));
+            texts = Ui.AnswerMessageBoxes(DialogResult.OK, DialogResult.OK);
+            Ui.Click(form, "buttonSaveToFlash");
+            Assert.Equal(1, App.Acr.GetCompax3Value(1, 20, 1));
+            Assert.Contains("Saved to flash in", texts[1]);
+        }
+
+        [Fact]
+        public void CalibrationSetsThe001Values()
+        {
+            var form = App.TemperatureCalibrationForm;
+            Ui.AnswerMessageBoxes(DialogResult.OK, DialogResult.OK);
+            Ui.Click(form, "buttonSetPw1000Number1Defaults");
+            try
+            {
+                Assert.Equal(3243.410, App.Acr.GetParam(AcrParameter.AnalogInputGain(2)), 6);
+                Assert.Equal(-2.883, App.Acr.GetParam(AcrParameter.AnalogInputOffset(6)), 6);
+            }
+            finally
+            {
+                for (int i = 0; i < 7; i++)
+                {
+                    App.Acr.SetParamFloat(AcrParameter.AnalogInputGain(i), 3276.8);
+                    App.Acr.SetParamFloat(AcrParameter.AnalogInputOffset(i), 0);
+                }
+            }
+        }
     }
 }
