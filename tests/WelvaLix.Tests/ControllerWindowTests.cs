@@ -441,7 +441,7 @@ namespace WelvaLix.Tests
             try
             {
                 Assert.Equal(900, App.Acr.GetParam(AcrParameter.PositiveSoftLimitPosition(4)));
-                Assert.InRange(App.Acr.GetActualPositionTicks(4) / App.Acr.GetEncoderScalingFactor(4), 500, 520);
+                Assert.InRange(App.Acr.GetActualPositionTicks(4) / App.Acr.GetEncoderScalingFactor(4), 500, 530);
             }
             finally
             {

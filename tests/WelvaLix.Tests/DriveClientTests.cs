@@ -253,5 +253,28 @@ namespace WelvaLix.Tests
                 Assert.Equal(0, App.Acr.GetCompax3Value(3, 2350, 3));
             }
         }
+    
+        [Fact]
+        public void ControlWordTriggerPresetRecordsAndRearms()
+        {
+            using (var form = Connect("COM2"))
+            {
+                form.Show();
+                Ui.ClickItem(form, "beginControlWordRising8ToolStripMenuItem");
+                var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[1].Points;
+                var sw = Stopwatch.StartNew();
+                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 10)
+                {
+                    Thread.Sleep(50);
+                    Ui.Handler(form, "timerRefresh_Tick");
+                }
+                Assert.Equal(4001, points.Count);
+                Assert.Equal(Convert.ToDouble(App.Acr.GetCompax3Value(2, 1000, 3)), points[0].Y);
+                Assert.Equal(8, Ui.Get<ucDoubleUpDown>(form, "numericTriggerLevel").IntValue);
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Contains("Recording", Ui.Get<TextBox>(form, "textBoxScopeStatus").Text);
+                Ui.Click(form, "buttonStopScope");
+            }
+        }
     }
 }

@@ -164,8 +164,13 @@ namespace PWLib.Hardware.Parker
                 Log("Going to " + TargetPositionAfterHoming);
                 double dir = Math.Sign(TargetPositionAfterHoming - Position);
                 _acr.Jog(Node, dir * InitialSpeedUnitsPerSecond, 0, 0, 0);
+                // The last stretch, a fiftieth of a second at the fast speed, goes at the final speed.
                 while (dir != 0 && Math.Sign(TargetPositionAfterHoming - Position) == dir && _acr.GetBit(AcrBit.JogActive(Node)))
+                {
+                    if (Math.Abs(TargetPositionAfterHoming - Position) < InitialSpeedUnitsPerSecond / 50)
+                        _acr.Jog(Node, dir * FinalSpeedUnitsPerSecond, 0, 0, 0);
                     yield return 0;
+                }
                 _acr.JogOff(Node);
                 Log("Arrived at " + Position.ToString("0.000"));
             }
