@@ -459,5 +459,34 @@ namespace WelvaLix.Tests
             Ui.Click(form, "buttonResetAlt");
             Assert.Equal(0, App.Acr.GetCompax3ErrorCode(1));
         }
+    
+        [Fact]
+        public void AxisBitsGraphClearsAndSavesAGraphAsPng()
+        {
+            var form = App.AxisBitsGraphForm;
+            form.Show();
+            try
+            {
+                Ui.Handler(form, "TimerRefresh_Tick");
+                var home = Ui.Field<ZedGraph.LineItem>(form, "_azmHomeLine");
+                Assert.NotEqual(0, home.Points.Count);
+                Ui.Click(form, "buttonClear");
+                Assert.Equal(0, home.Points.Count);
+
+                var graph = Ui.Get<ZedGraph.ZedGraphControl>(form, "graphAzmBits");
+                var menu = graph.ContextMenuStrip;
+                Ui.Call(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                var save = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Save as PNG...");
+                Ui.AnswerMessageBoxes(DialogResult.OK);
+                save.PerformClick();
+                try
+                {
+                    using (var image = System.Drawing.Image.FromFile("graph.png"))
+                        Assert.True(image.Width > 100);
+                }
+                finally { System.IO.File.Delete("graph.png"); }
+            }
+            finally { form.Hide(); }
+        }
     }
 }

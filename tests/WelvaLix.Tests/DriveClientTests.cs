@@ -232,6 +232,15 @@ namespace WelvaLix.Tests
                 points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
                 Assert.Equal(first, points[points.Count - 51].Y);
                 Assert.Equal(2, points[points.Count - 40].Y - points[points.Count - 41].Y);
+
+                // Appended reads go on the time axis by when they were read.
+                Ui.Get<CheckBox>(form, "checkBoxAppendScopeReads").Checked = true;
+                Ui.Click(form, "buttonReadSamples");
+                Thread.Sleep(50);
+                Ui.Click(form, "buttonReadSamples");
+                points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
+                Assert.Equal(102, points.Count);
+                Assert.True(points[51].X >= 50);
             }
         }
     

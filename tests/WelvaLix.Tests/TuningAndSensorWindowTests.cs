@@ -422,6 +422,9 @@ namespace WelvaLix.Tests
                 double span = pane.XAxis.Scale.Max - pane.XAxis.Scale.Min;
                 Ui.Click(form, "buttonZoomIn");
                 Assert.Equal(span * 2 / 3, pane.XAxis.Scale.Max - pane.XAxis.Scale.Min, 6);
+
+                Ui.Get<RadioButton>(form, "radioButtonPan").Checked = true;
+                Assert.Equal(MouseButtons.Left, Ui.Get<ZedGraph.ZedGraphControl>(form, "graph").PanButtons2);
             }
         }
 
