@@ -87,7 +87,9 @@ namespace WelvaLix.Tests
                 var gain = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Gain: (\S+)").Groups[1].Value;
                 var phase = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Phase offset: (\S+)").Groups[1].Value;
                 Assert.InRange(double.Parse(gain) - 20 * Math.Log10(0.5), -0.15, 0.15);
-                Assert.InRange(double.Parse(phase) + 360 * 50 * 0.001, -1, 1);
+                // The form leaves the phase difference unwrapped, so it may come a turn apart.
+                double lag = double.Parse(phase) + 360 * 50 * 0.001;
+                Assert.InRange(lag - 360 * Math.Round(lag / 360), -1, 1);
             }
         }
     
@@ -283,6 +285,35 @@ namespace WelvaLix.Tests
                 Ui.Handler(form, "timerRefresh_Tick");
                 Assert.Contains("Recording", Ui.Get<TextBox>(form, "textBoxScopeStatus").Text);
                 Ui.Click(form, "buttonStopScope");
+            }
+        }
+    
+        [Fact]
+        public void ScopeWaitsForTheTriggerEdgeAndKeepsTheDelaySamplesBeforeIt()
+        {
+            using (var form = Connect("COM4"))
+            {
+                Ui.Get<ComboBox>(form, "comboBoxChannel1").Text = "1100.3 - ControlWord1";
+                Ui.Get<ComboBox>(form, "comboBoxStatusOut").SelectedIndex = 0;
+                Ui.Get<ucDoubleUpDown>(form, "numericNumSamplesToRecord").IntValue = 40;
+                Ui.Get<ucDoubleUpDown>(form, "numericTriggerDelaySamples").IntValue = 10;
+                Ui.Get<ucDoubleUpDown>(form, "numericTriggerLevel").IntValue = 8;
+                Ui.Click(form, "buttonBeginScope");
+                Thread.Sleep(20);
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Contains("Waiting for trigger", Ui.Get<TextBox>(form, "textBoxScopeStatus").Text);
+
+                App.Acr.SetCompax3Value(4, 1100, 3, 15);
+                var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
+                var sw = Stopwatch.StartNew();
+                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 5)
+                {
+                    Thread.Sleep(20);
+                    Ui.Handler(form, "timerRefresh_Tick");
+                }
+                App.Acr.SetCompax3Value(4, 1100, 3, 0);
+                Assert.Equal(0, points[9].Y);
+                Assert.Equal(15, points[10].Y);
             }
         }
     }

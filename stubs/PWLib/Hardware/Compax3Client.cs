@@ -145,68 +145,123 @@ namespace PWLib.Hardware.Parker
         #region Scope
 
         // The scope records, for each configured channel, that object's value at each sample time.
+        // Armed in "wait for trigger" mode it starts when the trigger channel's value crosses the
+        // level on the chosen edge; the recording then holds the delay samples before that, so the
+        // trigger is sample number "delay" (the event position). A channel pointer names the
+        // sample before the next one read. Its
+        // state is kept in the drive's scope objects: 657.1 status, 657.6 samples recorded,
+        // 656.6 trigger event position, 659.n channel n's data type code.
         readonly C3ObjectId[] _channels = new C3ObjectId[4];
         readonly int[] _pointers = new int[4];
-        int _numSamples = 100, _numChannels = 1, _intervalSamples = 1, _triggerDelay, _triggerChannel = 1, _triggerType, _triggerMask;
+        int _numSamples = 100, _numChannels = 1, _intervalSamples = 1, _triggerDelay, _triggerChannel = 1;
         TriggerEdge _edge;
         double _triggerLevel;
-        double? _armedAt;
-        double _recordedAt;
-        int _recorded;
+        bool _waitForTrigger;
+        double? _armedAt, _startAt;
+        double _scannedTo;
 
-        public void ScopeStop() { _armedAt = null; }
-        public void ScopeDisableLogicAnalyzer() { _triggerMask = 0; }
+        public void ScopeStop() => _armedAt = null;
+        public void ScopeDisableLogicAnalyzer() => Drive.Set(656, 8, 0);
         public void ScopeSetNumSamples(int n) => _numSamples = n;
         public void ScopeSetNumChannels(int n) => _numChannels = n;
         public int ScopeGetNumChannels() => _numChannels;
         public void ScopeSetTriggerChannel(int ch) => _triggerChannel = ch;
-        public void ScopeSetTriggerType(int type) => _triggerType = type;
+        public void ScopeSetTriggerType(int type) => Drive.Set(656, 2, type);
         public void ScopeSetTriggerEdge(TriggerEdge edge) => _edge = edge;
-        public void ScopeSetTriggerLevel(C3DataType type, double level) { C3Packet.ToBytes(level, type); _triggerLevel = level; }
+
+        /// <summary>The level, as the trigger channel's data type carries it.</summary>
+        public void ScopeSetTriggerLevel(C3DataType type, double level) =>
+            _triggerLevel = Convert.ToDouble(C3Packet.FromBytes(C3Packet.ToBytes(level, type), type));
+
         public void ScopeSetTriggerDelaySamples(int n) => _triggerDelay = n;
         public int ScopeGetTriggerDelaySamples() => _triggerDelay;
-        public void ScopeSetTriggerMask(int mask) => _triggerMask = mask;
+        public void ScopeSetTriggerMask(int mask) => Drive.Set(656, 7, mask);
         public void ScopeSetSampleInterval125us(int n) => _intervalSamples = Math.Max(1, n);
-        public void ScopeSetChannel(int ch, C3ObjectId id) => _channels[ch - 1] = id;
+
+        public void ScopeSetChannel(int ch, C3ObjectId id)
+        {
+            _channels[ch - 1] = id;
+            Drive.Set(659, ch, C3DSPType.ToID(C3ObjectDescriptions.Get(id).DataType));
+        }
+
         public void ScopeSetChannelPointer(int ch, int pointer) => _pointers[ch - 1] = pointer;
         public void ScopeSetPointer(int ch, int pointer) => _pointers[ch - 1] = pointer;
         public int ScopeGetPointer(int ch) => _pointers[ch - 1];
 
-        /// <summary>Arms the scope; the single-shot trigger fires at once and recording runs in real time.</summary>
+        /// <summary>Arms the scope. Status bytes ending in 0x20 ("fill buffer immediately") or without 0x01 start at once; else it waits for the trigger.</summary>
         public void ScopeSetStatus(byte[] statusBytes)
         {
-            var d = Drive;
-            _armedAt = Compax3Drive.Seconds;
-            _recorded = 0;
+            byte mode = statusBytes[statusBytes.Length - 1];
+            _waitForTrigger = (mode & 0x20) == 0 && (mode & 0x01) != 0;
+            _armedAt = _scannedTo = Compax3Drive.Seconds;
+            _startAt = _waitForTrigger ? (double?)null : _armedAt;
+            Drive.Set(657, 6, 0);
         }
 
-        double RecordSeconds => _numSamples * _intervalSamples * SampleSeconds;
+        double SamplePeriod => _intervalSamples * SampleSeconds;
+        double RecordSeconds => _numSamples * SamplePeriod;
+
+        /// <summary>Looks for the trigger edge in the time since the last look.</summary>
+        void ScanForTrigger()
+        {
+            var id = _channels[_triggerChannel - 1];
+            double now = Compax3Drive.Seconds;
+            double previous = Convert.ToDouble(ValueOf(Drive, id, _scannedTo));
+            for (double t = _scannedTo + SamplePeriod; t <= now; t += SamplePeriod)
+            {
+                double value = Convert.ToDouble(ValueOf(Drive, id, t));
+                bool crossed = _edge == TriggerEdge.Rising ? previous < _triggerLevel && value >= _triggerLevel
+                                                           : previous > _triggerLevel && value <= _triggerLevel;
+                if (crossed)
+                {
+                    _startAt = t - _triggerDelay * SamplePeriod;
+                    return;
+                }
+                previous = value;
+                _scannedTo = t;
+            }
+        }
 
         public ScopeStatus ScopeGetStatus()
         {
+            int status;
             if (_armedAt == null)
-                return new ScopeStatus(_recorded > 0 ? 0x4 : 0);
-            if (Compax3Drive.Seconds - _armedAt.Value < RecordSeconds)
-                return new ScopeStatus(0x2);
-            _recordedAt = _armedAt.Value;
-            _recorded = _numSamples;
-            _armedAt = null;
-            return new ScopeStatus(0x4);
+                status = Convert.ToInt32(Drive.Get(657, 6)) > 0 ? 0x4 : 0;
+            else
+            {
+                if (_startAt == null)
+                    ScanForTrigger();
+                if (_startAt == null)
+                    status = 0x1;
+                else if (Compax3Drive.Seconds - _startAt.Value < RecordSeconds)
+                    status = 0x2;
+                else
+                {
+                    _armedAt = null;
+                    Drive.Set(657, 6, _numSamples);
+                    Drive.Set(656, 6, _triggerDelay % Math.Max(1, _numSamples));
+                    status = 0x4;
+                }
+            }
+            Drive.Set(657, 1, status);
+            return new ScopeStatus(status);
         }
 
-        public int ScopeReadTriggerEventPosition() => _triggerDelay % Math.Max(1, _numSamples);
-        public int ScopeGetNumSamplesRecorded() { ScopeGetStatus(); return _recorded; }
+        int Recorded => Convert.ToInt32(Drive.Get(657, 6));
+        public int ScopeReadTriggerEventPosition() => Convert.ToInt32(Drive.Get(656, 6));
+        public int ScopeGetNumSamplesRecorded() { ScopeGetStatus(); return Recorded; }
 
-        /// <summary>Up to count samples of a channel from its pointer on, wrapping round the recording.</summary>
+        /// <summary>Up to count samples of a channel from the one after its pointer on, wrapping round the recording.</summary>
         public List<double> ReadScopeSamples(int ch, C3DataType type, int count)
         {
             ScopeGetStatus();
             var id = _channels[ch - 1] ?? throw new InvalidOperationException("Channel " + ch + " has no object");
+            int recorded = Recorded;
             var ret = new List<double>();
-            for (int i = 0; i < Math.Min(count, _recorded); i++)
+            for (int i = 0; i < Math.Min(count, recorded); i++)
             {
-                int k = (_pointers[ch - 1] + i) % _recorded;
-                double t = _recordedAt + k * _intervalSamples * SampleSeconds;
+                int k = (_pointers[ch - 1] + 1 + i) % recorded;
+                double t = _startAt.Value + k * SamplePeriod;
                 // Each sample travels in the channel's data type, as the drive sends it.
                 ret.Add(Convert.ToDouble(C3Packet.FromBytes(C3Packet.ToBytes(ValueOf(Drive, id, t), type), type)));
             }
@@ -218,7 +273,7 @@ namespace PWLib.Hardware.Parker
         {
             var ret = new List<double>();
             int start = _pointers[ch - 1];
-            for (int i = 0; i < count && i < _recorded; i++)
+            for (int i = 0; i < count && i < Recorded; i++)
             {
                 _pointers[ch - 1] = start + i;
                 ret.AddRange(ReadScopeSamples(ch, type, 1));

@@ -31,6 +31,8 @@ namespace PWLib.Hardware.Parker
         public static readonly string[] NodeNames = { "Azimuth", "Altitude", "Rotator1", "Rotator2", "Focuser1", "Focuser2" };
 
         readonly Dictionary<long, object> _objects = new Dictionary<long, object>();
+        /// <summary>Each object's earlier values and when they were written, so the scope can look back.</summary>
+        readonly Dictionary<long, List<KeyValuePair<double, object>>> _history = new Dictionary<long, List<KeyValuePair<double, object>>>();
         public int NodeId { get; }
 
         /// <summary>Scope samples per channel of the last recording.</summary>
@@ -60,7 +62,7 @@ namespace PWLib.Hardware.Parker
             foreach (int o in new[] { 4, 5, 6, 9 }) Set(681, o, 0.0);
             foreach (int o in new[] { 14, 20, 21, 23 }) Set(688, o, 0.0);
             Set(688, 18, 0L); Set(688, 19, 0L);
-            Set(656, 6, 0); Set(657, 1, 0); Set(657, 2, 0); Set(657, 6, 0);
+            Set(656, 2, 0); Set(656, 6, 0); Set(656, 7, 0); Set(656, 8, 0); Set(657, 1, 0); Set(657, 2, 0); Set(657, 6, 0);
             for (int i = 1; i <= 4; i++) Set(659, i, 0);
             Set(680, 8, 0L);
             Set(819, 3, 0);
@@ -95,8 +97,13 @@ namespace PWLib.Hardware.Parker
                 return 0.5 * SignalGeneratorValue(seconds - 0.001) * 500000 / Math.Sqrt(2);
             lock (_objects)
             {
-                if (!_objects.TryGetValue(Key(index, sub), out var value))
+                if (!_objects.TryGetValue(k, out var value))
                     throw new ParkerEplException(string.Format("Node {0}: object {1}.{2} does not exist", NodeId, index, sub));
+                // The value in force at that time: the one before the first write made after it.
+                if (_history.TryGetValue(k, out var writes))
+                    foreach (var w in writes)
+                        if (w.Key > seconds)
+                            return w.Value;
                 return value;
             }
         }
@@ -106,9 +113,18 @@ namespace PWLib.Hardware.Parker
         {
             lock (_objects)
             {
-                if (_objects.TryGetValue(Key(index, sub), out var old) && old != null && value != null && old.GetType() != value.GetType())
+                long k = Key(index, sub);
+                if (_objects.TryGetValue(k, out var old) && old != null && value != null && old.GetType() != value.GetType())
                     value = Convert.ChangeType(value, old.GetType(), System.Globalization.CultureInfo.InvariantCulture);
-                _objects[Key(index, sub)] = value;
+                if (_objects.ContainsKey(k))
+                {
+                    if (!_history.TryGetValue(k, out var writes))
+                        _history[k] = writes = new List<KeyValuePair<double, object>>();
+                    writes.Add(new KeyValuePair<double, object>(Seconds, old));
+                    if (writes.Count > 100)
+                        writes.RemoveAt(0);
+                }
+                _objects[k] = value;
             }
             OnWrite(index, sub, value);
         }

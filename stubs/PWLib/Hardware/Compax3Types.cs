@@ -145,6 +145,18 @@ namespace PWLib.Hardware.Parker
                 default: return C3DataType.RealNumber;
             }
         }
+
+        public static int ToID(C3DataType type)
+        {
+            switch (type)
+            {
+                case C3DataType.I24: return 1;
+                case C3DataType.I48: return 2;
+                case C3DataType.F24: return 3;
+                case C3DataType.F48: return 4;
+                default: return 5;
+            }
+        }
     }
 
     /// <summary>
