@@ -30,8 +30,8 @@ namespace PWLib
         double _lastUpdateSeconds;
         int[] _lastSdoResponse = new int[0];
 
-        public static readonly double DefaultAnalogGain = 3276.8;
-        // Start positions in user units: azimuth and the rotators start with their encoders wrapped
+        const double DefaultAnalogGain = 3276.8;
+        // Start positions in user units: azimuth and rotator 2 start with their encoders wrapped
         // by a turn, so that the unwrap tool has work to do.
         static readonly double[] StartPosition = { 200, 45, -10, 100, 5000, 2500 };
         static readonly double[] StartEncoderOffset = { -360, 0, 0, -360, 0, 0 };
@@ -119,7 +119,7 @@ namespace PWLib
             _params[AcrParameter.GlobalSystemClock] = Math.Floor(_clock.Elapsed.TotalMilliseconds);
 
             // Sensors: region bits tell the side of zero of the mechanical angle; limits near the ends
-            // of travel; focuser home sensors at or below zero; homes of azimuth and altitude at zero.
+            // of travel; focuser home sensors at or below zero; azimuth home at 0, altitude home at 45.
             double az = Mechanical(0), alt = Mechanical(1);
             SetBitRaw(AcrBit.PW1000.Axis0CwRegion, az >= 0); SetBitRaw(AcrBit.PW1000.Axis0CcwRegion, az < 0);
             SetBitRaw(AcrBit.PW1000.Axis1UpperLimit, alt > 90); SetBitRaw(AcrBit.PW1000.Axis1LowerLimit, alt < 0);
