@@ -111,7 +111,7 @@ namespace PWLibZed
         }
     }
 
-    /// <summary>Points against time (seconds before now on the X axis) that can be aged out.</summary>
+    /// <summary>Points against time (minutes before now on the X axis) that can be aged out.</summary>
     public class AgedPointList : IPointList
     {
         readonly int _capacity;
@@ -137,7 +137,7 @@ namespace PWLibZed
             get
             {
                 var p = _points[index];
-                return new PointPair((p.Key - DateTime.UtcNow).TotalSeconds, p.Value);
+                return new PointPair((p.Key - DateTime.UtcNow).TotalMinutes, p.Value);
             }
         }
 
