@@ -227,12 +227,7 @@ namespace WelvaLix.Tests
             Ui.Get<CheckBox>(form, "checkBoxResetEncoder").Checked = true;
             Ui.Get<ucDoubleUpDown>(form, "numericResetEncoderValue").DoubleValue = 100;
             Ui.Click(form, "buttonFindHome");
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (Ui.Field<object>(form, "_findHomeScript") != null && sw.Elapsed.TotalSeconds < 5)
-            {
-                Ui.Handler(form, "TimerRefresh_Tick");
-                Thread.Sleep(5);
-            }
+            Ui.TickUntil(form, "TimerRefresh_Tick", () => Ui.Field<object>(form, "_findHomeScript") == null, 5, 5);
             Assert.Contains("Homing done", Ui.Get<TextBox>(form, "textBoxLog").Text);
             Assert.Equal(100, App.Acr.GetActualPositionTicks(5) / App.Acr.GetEncoderScalingFactor(5), 0);
         }
@@ -432,12 +427,7 @@ namespace WelvaLix.Tests
             Ui.Get<CheckBox>(form, "checkBoxGotoAfterHoming").Checked = true;
             Ui.Get<ucDoubleUpDown>(form, "numericGotoAfterHoming").DoubleValue = 500;
             Ui.Click(form, "buttonFindHome");
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (Ui.Field<object>(form, "_findHomeScript") != null && sw.Elapsed.TotalSeconds < 5)
-            {
-                Ui.Handler(form, "TimerRefresh_Tick");
-                Thread.Sleep(2);
-            }
+            Ui.TickUntil(form, "TimerRefresh_Tick", () => Ui.Field<object>(form, "_findHomeScript") == null, 5, 2);
             try
             {
                 Assert.Equal(900, App.Acr.GetParam(AcrParameter.PositiveSoftLimitPosition(4)));

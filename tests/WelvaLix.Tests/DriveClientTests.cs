@@ -76,13 +76,8 @@ namespace WelvaLix.Tests
                 Ui.Get<ucDoubleUpDown>(form, "numericSSGFreqHz").DoubleValue = 50;
                 Ui.Click(form, "buttonSSGStart");
                 Ui.Click(form, "buttonSSGRecord");
-                var sw = Stopwatch.StartNew();
                 var analysis = Ui.Get<TextBox>(form, "textBoxSinusoidAnalysis");
-                while (!analysis.Text.Contains("Gain:") && sw.Elapsed.TotalSeconds < 10)
-                {
-                    Thread.Sleep(50);
-                    Ui.Handler(form, "timerRefresh_Tick");
-                }
+                Ui.TickUntil(form, "timerRefresh_Tick", () => analysis.Text.Contains("Gain:"), 10, 50);
                 Ui.Click(form, "buttonSSGStop");
                 var gain = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Gain: (\S+)").Groups[1].Value;
                 var phase = System.Text.RegularExpressions.Regex.Match(analysis.Text, @"Phase offset: (\S+)").Groups[1].Value;
@@ -104,12 +99,7 @@ namespace WelvaLix.Tests
                 Ui.Get<ucDoubleUpDown>(form, "numericSweepNumPoints").IntValue = 2;
                 Ui.Click(form, "buttonSweepStart");
                 var sweep = Ui.Field<Compax3FrequencySweepForm>(form, "_freqSweepForm");
-                var sw = Stopwatch.StartNew();
-                while (Ui.Field<object>(form, "_freqSweepScript") != null && sw.Elapsed.TotalSeconds < 20)
-                {
-                    Thread.Sleep(50);
-                    Ui.Handler(form, "timerRefresh_Tick");
-                }
+                Ui.TickUntil(form, "timerRefresh_Tick", () => Ui.Field<object>(form, "_freqSweepScript") == null, 20, 50);
                 Assert.Contains("Frequency sweep finished", Ui.Get<TextBox>(form, "textBoxSignalGenLog").Text);
                 Assert.Equal(2, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points.Count);
                 Assert.Equal(80, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points[1].X, 3);
@@ -216,13 +206,8 @@ namespace WelvaLix.Tests
                 Ui.Get<ucDoubleUpDown>(form, "numericSampleInterval").IntValue = 2;
                 Ui.Get<ucDoubleUpDown>(form, "numericNumSamplesToRecord").IntValue = 50;
                 Ui.Click(form, "buttonBeginScope");
-                var sw = Stopwatch.StartNew();
                 var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
-                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 5)
-                {
-                    Thread.Sleep(20);
-                    Ui.Handler(form, "timerRefresh_Tick");
-                }
+                Ui.TickUntil(form, "timerRefresh_Tick", () => points.Count > 0, 5, 20);
                 // Each read ends with a gap point.
                 Assert.Equal(51, points.Count);
                 Assert.Equal(2, points[10].Y - points[9].Y);
@@ -273,12 +258,7 @@ namespace WelvaLix.Tests
                 form.Show();
                 Ui.ClickItem(form, "beginControlWordRising8ToolStripMenuItem");
                 var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[1].Points;
-                var sw = Stopwatch.StartNew();
-                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 10)
-                {
-                    Thread.Sleep(50);
-                    Ui.Handler(form, "timerRefresh_Tick");
-                }
+                Ui.TickUntil(form, "timerRefresh_Tick", () => points.Count > 0, 10, 50);
                 Assert.Equal(4001, points.Count);
                 Assert.Equal(Convert.ToDouble(App.Acr.GetCompax3Value(2, 1000, 3)), points[0].Y);
                 Assert.Equal(8, Ui.Get<ucDoubleUpDown>(form, "numericTriggerLevel").IntValue);
@@ -305,12 +285,7 @@ namespace WelvaLix.Tests
 
                 App.Acr.SetCompax3Value(4, 1100, 3, 15);
                 var points = Ui.Field<ZedGraph.LineItem[]>(form, "_scopePoints")[0].Points;
-                var sw = Stopwatch.StartNew();
-                while (points.Count == 0 && sw.Elapsed.TotalSeconds < 5)
-                {
-                    Thread.Sleep(20);
-                    Ui.Handler(form, "timerRefresh_Tick");
-                }
+                Ui.TickUntil(form, "timerRefresh_Tick", () => points.Count > 0, 5, 20);
                 App.Acr.SetCompax3Value(4, 1100, 3, 0);
                 Assert.Equal(0, points[9].Y);
                 Assert.Equal(15, points[10].Y);

@@ -39,6 +39,17 @@ namespace WelvaLix.Tests
                 .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Runs a window's timer handler every pauseMs until done, for at most the given seconds.</summary>
+        public static void TickUntil(Control form, string tickHandler, Func<bool> done, double seconds, int pauseMs)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && sw.Elapsed.TotalSeconds < seconds)
+            {
+                System.Threading.Thread.Sleep(pauseMs);
+                Handler(form, tickHandler);
+            }
+        }
+
         /// <summary>Calls a window's own method with the given arguments.</summary>
         public static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static)
