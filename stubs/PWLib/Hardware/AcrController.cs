@@ -149,17 +149,18 @@ namespace PWLib
 
         #region Parameters and bits
 
-        public double GetParam(int p)
+        /// <summary>Parameters as the controller holds them now: the axes are moved once for the whole read.</summary>
+        public double[] GetParams(params int[] ps)
         {
             lock (_lock)
             {
                 Update();
-                return _params.TryGetValue(p, out var v) ? v : 0;
+                return ps.Select(p => _params.TryGetValue(p, out var v) ? v : 0).ToArray();
             }
         }
 
-        public double[] GetParams(params int[] ps) { lock (_lock) return ps.Select(GetParam).ToArray(); }
-        public int[] GetParamsInt(params int[] ps) { lock (_lock) return ps.Select(p => (int)GetParam(p)).ToArray(); }
+        public double GetParam(int p) => GetParams(p)[0];
+        public int[] GetParamsInt(params int[] ps) => GetParams(ps).Select(v => (int)v).ToArray();
 
         /// <summary>Sets a parameter; writing an axis's actual position moves its encoder reading there.</summary>
         public void SetParamFloat(int p, double value)
@@ -177,26 +178,25 @@ namespace PWLib
             }
         }
 
-        public bool GetBit(int bit)
+        /// <summary>Bits as the controller holds them now: the axes are moved once for the whole read.</summary>
+        public bool[] GetBits(params int[] bits)
         {
             lock (_lock)
             {
                 Update();
-                return _bits.Contains(bit);
+                return bits.Select(_bits.Contains).ToArray();
             }
         }
 
-        public bool[] GetBits(params int[] bits) { lock (_lock) return bits.Select(GetBit).ToArray(); }
+        public bool GetBit(int bit) => GetBits(bit)[0];
 
         public Dictionary<int, bool> GetBitsByIndex(params int[] bits)
         {
-            lock (_lock)
-            {
-                var ret = new Dictionary<int, bool>();
-                foreach (int b in bits)
-                    ret[b] = GetBit(b);
-                return ret;
-            }
+            var values = GetBits(bits);
+            var ret = new Dictionary<int, bool>();
+            for (int i = 0; i < bits.Length; i++)
+                ret[bits[i]] = values[i];
+            return ret;
         }
 
         /// <summary>Sets a bit; run and halt requests start and stop programs and clear themselves.</summary>
