@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using AltaNix.SystemTester;
@@ -37,7 +38,15 @@ namespace WelvaLix.Tests
                 Assert.True(lastPos > firstPos);
                 Assert.Contains("addCsvChunk(`", File.ReadAllText(Path.ChangeExtension(csv, ".js")));
                 Assert.Contains("file=Test002 Jog/001 test Jog.js", html);
-                Assert.Contains("addCsvChunk", File.ReadAllText(Path.Combine(reportDir, "plotviewer.html")));
+                string viewer = File.ReadAllText(Path.Combine(reportDir, "plotviewer.html"));
+                Assert.Contains("addCsvChunk", viewer);
+
+                // The viewer plots the 0-based columns the links name: current against position.
+                Assert.Contains("var ycol = parseInt(params.get(\"ycol\") || \"1\");", viewer);
+                var header = rows[0].TrimStart('#', ' ').Split(new[] { ", " }, StringSplitOptions.None);
+                var link = Regex.Match(html, @"plotviewer\.html\?xcol=(\d+)&ycol=(\d+)[^""]*"">Interactive current plot");
+                Assert.Equal("PosDegs", header[int.Parse(link.Groups[1].Value)]);
+                Assert.Equal("CurrentAmps", header[int.Parse(link.Groups[2].Value)]);
             }
             finally
             {
