@@ -104,7 +104,10 @@ namespace PWLib.UserControls
         public Color ButtonBackColor { get => _refresh.BackColor; set => _refresh.BackColor = value; }
     }
 
-    /// <summary>A text box that shows a grey hint while it is empty.</summary>
+    /// <summary>
+    /// A text box that shows a hint while it is empty: the cue text in the cue colour, which
+    /// entering the box clears and leaving it empty puts back.
+    /// </summary>
     public class ucTextBoxWithCue : TextBox
     {
         public string CueText { get; set; } = "";
@@ -113,17 +116,23 @@ namespace PWLib.UserControls
 
         protected override void OnEnter(EventArgs e)
         {
+            if (CueText.Length > 0 && Text == CueText)
+            {
+                Text = "";
+                ForeColor = SystemColors.WindowText;
+            }
             base.OnEnter(e);
             if (SelectAllTextWhenFocused) SelectAll();
         }
 
-        protected override void WndProc(ref Message m)
+        protected override void OnLeave(EventArgs e)
         {
-            base.WndProc(ref m);
-            const int WM_PAINT = 0xF;
-            if (m.Msg == WM_PAINT && Text.Length == 0 && !Focused && CueText.Length > 0)
-                using (var g = CreateGraphics())
-                    TextRenderer.DrawText(g, CueText, Font, ClientRectangle, CueTextColor, TextFormatFlags.Left);
+            base.OnLeave(e);
+            if (CueText.Length > 0 && Text.Length == 0)
+            {
+                ForeColor = CueTextColor;
+                Text = CueText;
+            }
         }
     }
 

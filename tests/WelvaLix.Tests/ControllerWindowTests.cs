@@ -86,9 +86,23 @@ namespace WelvaLix.Tests
             Ui.Click(form, "buttonSetStatusWord");
             Assert.Equal(0x327, App.Acr.GetStatusWord1(1));
             Assert.Contains("ERROR: System.FormatException", Ui.Get<TextBox>(form, "textBoxLog").Text);
-            App.Acr.SetCompax3Value(1, 1000, 3, 0x323);
+            App.Acr.SetCompax3Value(1, 1000, 3, 0x327);
         }
     
+        [Fact]
+        public void AxisControlShowsTheEnabledDrivesReadyAtStart()
+        {
+            var form = App.AxisControlForm;
+            form.Show();
+            try
+            {
+                var label = Ui.Get<Label>(form, "labelAltStatusWord");
+                Ui.TickUntil(form, "TimerRefresh_Tick", () => label.Text.StartsWith("0x"), 2, 50);
+                Assert.Equal("0x327 ready", label.Text);
+            }
+            finally { form.Hide(); }
+        }
+
         [Fact]
         public void AxisControlEnergizesSetsEncoderAndTogglesKillRequest()
         {

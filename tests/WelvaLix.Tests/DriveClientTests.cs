@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -158,6 +159,31 @@ namespace WelvaLix.Tests
                     Assert.Equal(3, rows.Count);
                     Assert.StartsWith("2350.5: ", rows[0].Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void ObjectSearchFindsWhatIsTypedIntoTheUntouchedBox()
+        {
+            using (var form = Connect("COM1"))
+            {
+                Ui.Call(form, "findObjectToolStripMenuItem_Click", form, EventArgs.Empty);
+                var search = Application.OpenForms.OfType<Compax3ObjectSearchForm>().Last();
+                try
+                {
+                    var box = Ui.Get<TextBox>(search, "textBoxSearch");
+                    box.Focus();
+                    box.AppendText("tracking");
+                    Assert.NotEqual(Color.Gray, box.ForeColor);
+                    Ui.Click(search, "buttonFind");
+                    Assert.NotEmpty(Ui.Get<ListView>(search, "listViewObjects").Items);
+
+                    box.Text = "";
+                    Ui.Get<Button>(search, "buttonFind").Focus();
+                    Assert.Equal(Color.Gray, box.ForeColor);
+                    Assert.StartsWith("Search by object name", box.Text);
+                }
+                finally { search.Close(); }
             }
         }
 

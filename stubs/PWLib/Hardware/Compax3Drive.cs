@@ -67,7 +67,7 @@ namespace PWLib.Hardware.Parker
             Set(680, 8, 0L);
             Set(819, 3, 0);
             Set(820, 3, node);
-            Set(1000, 3, 0x323);
+            Set(1000, 3, 0x327); // ready, as the controller starts every axis enabled
             Set(1100, 1, 0); Set(1100, 3, 0);
             Set(2100, 2, 100); Set(2200, 20, 1000.0); Set(2200, 21, 20);
             foreach (var p in Compax3Parameter.All)
