@@ -1144,12 +1144,14 @@ namespace WelvaLix
             // Zooms about the centre of the control: 2/3 zooms in and 1.5 zooms out, so one of
             // each restores the span.
             double scaleFactor = 2.0/3;
+            graph.GraphPane.ZoomStack.Push(graph.GraphPane, ZoomState.StateType.Zoom);
             graph.ZoomPane(graph.GraphPane, scaleFactor, new PointF(graph.Width / 2, graph.Height / 2), false);
         }
 
         private void buttonZoomOut_Click(object sender, EventArgs e)
         {
             double scaleFactor = 1.5;
+            graph.GraphPane.ZoomStack.Push(graph.GraphPane, ZoomState.StateType.Zoom);
             graph.ZoomPane(graph.GraphPane, scaleFactor, new PointF(graph.Width / 2, graph.Height / 2), false);
         }
 

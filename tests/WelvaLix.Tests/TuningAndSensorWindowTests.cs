@@ -406,7 +406,7 @@ namespace WelvaLix.Tests
         }
     
         [Fact]
-        public void ParkerGraphRmsScaleCentresOnZeroAndZoomNarrowsX()
+        public void ParkerGraphRmsScaleCentresOnZeroAndPanTakesTheLeftButton()
         {
             using (var form = new ParkerGraphForm())
             {
@@ -419,13 +419,30 @@ namespace WelvaLix.Tests
                 Assert.Equal(-pane.YAxis.Scale.Max, pane.YAxis.Scale.Min, 6);
                 Assert.True(pane.YAxis.Scale.Max >= 3 * 12);
 
-                double span = pane.XAxis.Scale.Max - pane.XAxis.Scale.Min;
-                Ui.Click(form, "buttonZoomIn");
-                Assert.Equal(span * 2 / 3, pane.XAxis.Scale.Max - pane.XAxis.Scale.Min, 6);
-
                 Ui.Get<RadioButton>(form, "radioButtonPan").Checked = true;
                 Assert.Equal(MouseButtons.Left, Ui.Get<ZedGraph.ZedGraphControl>(form, "graph").PanButtons2);
             }
+        }
+
+        [Fact]
+        public void ParkerGraphZoomHoldsWhileLiveUntilZoomFull()
+        {
+            Ui.Click(App.TemperatureForm, "buttonPlotPrimary");
+            var form = Application.OpenForms.OfType<ParkerGraphForm>().Last();
+            try
+            {
+                var scale = Ui.Get<ZedGraph.ZedGraphControl>(form, "graph").GraphPane.YAxis.Scale;
+                Ui.Handler(form, "TimerRefresh_Tick");
+                double autoMin = scale.Min, autoMax = scale.Max;
+                Ui.Click(form, "buttonZoomIn");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.Equal((autoMax - autoMin) * 2 / 3, scale.Max - scale.Min, 6);
+
+                Ui.Click(form, "buttonZoomFull");
+                Ui.Handler(form, "TimerRefresh_Tick");
+                Assert.True(scale.MinAuto && scale.MaxAuto);
+            }
+            finally { form.Close(); }
         }
 
         [Fact]
