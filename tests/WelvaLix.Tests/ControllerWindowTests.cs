@@ -96,11 +96,16 @@ namespace WelvaLix.Tests
             form.Show();
             try
             {
+                Ui.Get<CheckBox>(form, "checkBoxEnableSdoStatus").Checked = true;
                 var label = Ui.Get<Label>(form, "labelAltStatusWord");
-                Ui.TickUntil(form, "TimerRefresh_Tick", () => label.Text.StartsWith("0x"), 2, 50);
+                Ui.TickUntil(form, "TimerRefresh_Tick", () => label.Text == "0x327 ready", 2, 50);
                 Assert.Equal("0x327 ready", label.Text);
             }
-            finally { form.Hide(); }
+            finally
+            {
+                Ui.Get<CheckBox>(form, "checkBoxEnableSdoStatus").Checked = false;
+                form.Hide();
+            }
         }
 
         [Fact]
