@@ -18,7 +18,7 @@ namespace WelvaLix.Tests
             var form = App.SystemCheckForm;
             Ui.Get<ComboBox>(form, "comboBoxAxis").SelectedItem = TestAxisId.Altitude;
             Ui.Get<TextBox>(form, "textBoxOutputFolder").Text = folder;
-            Ui.Get<TextBox>(form, "textBoxScript").Text = "# soak\ntest Hold\nwait 0.3\n\ntest Jog\nwait 0.3\n";
+            Ui.Get<TextBox>(form, "textBoxScript").Text = "# soak while pos < 5 & ok\ntest Hold\nwait 0.3\n\ntest Jog\nwait 0.3\n";
             try
             {
                 Ui.Click(form, "buttonRun");
@@ -29,6 +29,7 @@ namespace WelvaLix.Tests
 
                 string html = File.ReadAllText(Ui.Field<SystemTester>(form, "_tester").ReportPath);
                 Assert.Contains("Test #2: Jog", html);
+                Assert.Contains("<pre># soak while pos &lt; 5 &amp; ok", html);
                 string reportDir = Path.GetDirectoryName(Ui.Field<SystemTester>(form, "_tester").ReportPath);
                 string csv = Path.Combine(reportDir, "Test002 Jog", "002 wait 0.3.csv");
                 var rows = File.ReadAllLines(csv);

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 
 namespace AltaNix.SystemTester
 {
@@ -134,7 +135,7 @@ namespace AltaNix.SystemTester
 
 
             string idTestDescription = this.GetHtmlTestId();
-            output($"<h2 id=\"{idTestDescription}\">Test #{_testNumber}: {this.Description}</h2>");
+            output($"<h2 id=\"{idTestDescription}\">Test #{_testNumber}: {WebUtility.HtmlEncode(this.Description)}</h2>");
 
             #region Errors
             if (this.Errors.Count > 0){
@@ -148,7 +149,7 @@ namespace AltaNix.SystemTester
 
             #region Info
             if (this.LogLines.Count > 0){
-                idTestDescription = this.GetHtmlTestId("errors");
+                idTestDescription = this.GetHtmlTestId("log");
                 output("<h3 id=\"" + idTestDescription + "\">Log</h3>");
                 output("<pre>");
                 foreach (string line in LogLines){
@@ -187,7 +188,7 @@ namespace AltaNix.SystemTester
                 string idPrevTestDescription = GetHtmlTestId(img.Filename, 1);
                 string idNextTestDescription = GetHtmlTestId(img.Filename, -1);
 
-                output("<div><h3 id=\"" + idTestDescription + "\">" + img.RelPath + " (" + Description + ")</h3>");
+                output("<div><h3 id=\"" + idTestDescription + "\">" + img.RelPath + " (" + WebUtility.HtmlEncode(Description) + ")</h3>");
 
                 output("<div>");
                 output("<a href='#" + idNextTestDescription + "'>&lt;&lt; Prev</a>");
@@ -344,6 +345,10 @@ namespace AltaNix.SystemTester
                 _csvTime = Stopwatch.StartNew();
             }
             catch (Exception ex){
+                // A file that failed to open, or whose header failed, is dropped, so AddDataToCsv
+                // writes nothing until the next file.
+                _csvWriter?.Dispose();
+                _csvWriter = null;
                 this.AddError("Error creating file " + pathCsv + ": " + ex.Message);
             }
         }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Text;
 
@@ -456,7 +457,7 @@ namespace AltaNix.SystemTester
                 Add("<li>");
                 // The href has to match the id each section writes for itself, or the link and the
                 // scroll highlight find no target.
-                Add($"<a href=\"#test{section.TestNumber}\">{section.Description}</a>");
+                Add($"<a href=\"#test{section.TestNumber}\">{WebUtility.HtmlEncode(section.Description)}</a>");
                 Add(section.ToHtmlBookmarks());
                 Add("</li>");
             }
@@ -511,7 +512,7 @@ namespace AltaNix.SystemTester
                         // The anchor wraps the paragraph so that clicking an error jumps to the
                         // test that logged it.
                         Add($"<a href='#test{message.Section.TestNumber}'>");
-                        where = "(running '" + message.Section.Description + "')";
+                        where = "(running '" + WebUtility.HtmlEncode(message.Section.Description) + "')";
                         hasAnchor = true;
                     }
 
@@ -530,10 +531,10 @@ namespace AltaNix.SystemTester
             Add(@"<div><pre>" + GetSensorReport(_tester.GlobalPositionStats) + @"</pre></div>");
 
             Add("<h2 id='sec_precompiled_script'>Pre-Compiled Script</h2>");
-            Add("<div><pre>" + PreCompiledScriptText + "</pre></div>");
+            Add("<div><pre>" + WebUtility.HtmlEncode(PreCompiledScriptText) + "</pre></div>");
 
             Add("<h2 id='sec_compiled_script'>Compiled Script</h2>");
-            Add("<div><pre>" + CompiledScriptText + "</pre></div>");
+            Add("<div><pre>" + WebUtility.HtmlEncode(CompiledScriptText) + "</pre></div>");
 
             foreach (var section in Sections)
             {
@@ -664,14 +665,15 @@ namespace AltaNix.SystemTester
 
             // Output and error lines come in on thread-pool threads, so each write is locked and
             // flushed to keep lines whole.
+            var logLock = new object();
             var writeToLog = new Action<String[]>(lines => {
-                if (xcopyLogFile == null)
+                lock (logLock)
                 {
-                    return;
-                }
+                    if (xcopyLogFile == null)
+                    {
+                        return;
+                    }
 
-                lock (xcopyLogFile)
-                {
                     xcopyLogFile.WriteLine(StringUtil.Multiline(lines));
                     xcopyLogFile.Flush();
                 }
@@ -696,9 +698,13 @@ namespace AltaNix.SystemTester
                     "-----------------",
                 });
 
-                // The log file is disposed on exit, so any later write would throw; the writer is
-                // not cleared afterwards.
-                xcopyLogFile?.Dispose();
+                // The log file is disposed and cleared on exit under the same lock, so a line that
+                // comes in later is dropped.
+                lock (logLock)
+                {
+                    xcopyLogFile?.Dispose();
+                    xcopyLogFile = null;
+                }
 
             };
 
