@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -409,7 +410,8 @@ namespace WelvaLix
             try
             {
                 // On a parse failure only an error dialog appears and nothing is sent to the
-                // controller. The value is parsed with the current culture's number format.
+                // controller. The value is parsed with the current culture's number format and
+                // sent with the controller's decimal point.
                 value = double.Parse(textBoxSetEncValueAzm.Text);
             }
             catch (Exception ex)
@@ -418,7 +420,7 @@ namespace WelvaLix
                 return;
             }
             // setting the encoder value takes place immediately (no papi)
-            _acr.WriteLine("RES AXIS0 (" + value.ToString() + ")");
+            _acr.WriteLine("RES AXIS0 (" + value.ToString(CultureInfo.InvariantCulture) + ")");
         }
 
         private void ButtonSetEncAlt_Click(object sender, EventArgs e)
@@ -434,7 +436,7 @@ namespace WelvaLix
                 return;
             }
             // setting the encoder value takes place immediately (no papi)
-            _acr.WriteLine("RES AXIS1 (" + value.ToString() + ")");
+            _acr.WriteLine("RES AXIS1 (" + value.ToString(CultureInfo.InvariantCulture) + ")");
         }
         private void ButtonKillAllMovesAzm_Click(object sender, EventArgs e)
         {

@@ -801,8 +801,8 @@ namespace WelvaLix
         }
 
         _sineFitLines[ 1 ].Clear();
-        // Gain and phase need a second channel. With one channel no sweep point is added, so a
-        // running sweep script waits indefinitely for _freqSweepPointAdded.
+        // Gain and phase need a second channel. With one channel no sweep point is added; the
+        // sweep script does not start without two.
         if( numChannels > 1 )
         {
           double sin2 = 0;
@@ -1251,10 +1251,10 @@ namespace WelvaLix
 
     private void buttonPopOutLowLevelSignalGenerator_Click( object sender, EventArgs e )
     {
-      PopOut(groupPanelSignalGeneratorLowLevel, "Signal generator");
+      PopOut(groupPanelSignalGeneratorLowLevel, "Signal generator", buttonPopOutSignalGeneratorLowLevel);
     }
 
-    private void PopOut(Control ctl, string title)
+    private void PopOut(Control ctl, string title, Button popOutButton)
     {
       var form = new Form();
       form.Text = title;
@@ -1262,13 +1262,13 @@ namespace WelvaLix
       form.ClientSize = new Size( ctl.Size.Width + 10,Math.Min(800,ctl.Size.Height + 10));
       form.Controls.Add( ctl );
       ctl.Location = new Point( 0, 0 );
-      buttonPopOutSignalGeneratorLowLevel.Enabled = false;
+      popOutButton.Enabled = false;
       form.Show();
     }
 
     private void buttonPopOutSignalGenerator_Click_1( object sender, EventArgs e )
     {
-      PopOut(groupPanelSignalGenerator, "Signal generator");
+      PopOut(groupPanelSignalGenerator, "Signal generator", buttonPopOutSignalGenerator);
     }
 
     private void numericSSGSAmplitudeMilliampsRms_ValueChanged( object sender, EventArgs e )
@@ -1367,6 +1367,13 @@ namespace WelvaLix
 
       var freqs = FreqSpacing.GetFreqs( numPoints, startFreqHz, endFreqHz );
 
+      // Gain and phase need scope channels 1 and 2; without them no sweep point could be added.
+      if( ExtractObjectId( comboBoxChannel1 ) == null || ExtractObjectId( comboBoxChannel2 ) == null )
+      {
+        SignalGenLog( "Frequency sweep needs scope channels 1 and 2" );
+        yield break;
+      }
+
       // Cancelling the sweep switches the signal generator off, so a stopped sweep does not leave
       // excitation running.
       ctx.AddCancelHandler( () =>
@@ -1402,7 +1409,7 @@ namespace WelvaLix
         yield return 0;  // wait 1 frame for scope to capture start;
         // The loop waits until ReadScopeSamples adds a sweep point. That needs auto read, sinusoid
         // analysis, add-to-sweep and at least two channels. The script sets the three check boxes
-        // but not the channel selection.
+        // and was stopped at its start without the two channels.
         while( !_freqSweepPointAdded )
         {
           ctx.Delay( 500 );  

@@ -78,9 +78,9 @@ namespace WelvaLix
                     string timeString = DateTime.Now.ToString("HH:mm:ss.ffff");
 
                     // Get error code
-                    _port.Write("O 550.1\r");
                     try
                     {
+                        _port.Write("O 550.1\r");
                         string errorCode = _port.ReadLine();
                         labelErrorCode.Text = errorCode;
                         textBoxLog.AppendText($"{timeString}: {errorCode}");
@@ -118,9 +118,9 @@ namespace WelvaLix
 
 
                     // Get encoder value
-                    _port.Write("O 680.8\r");
                     try
                     {
+                        _port.Write("O 680.8\r");
                         string errorCode = _port.ReadLine();                        
                         labelEncoderValue.Text = errorCode;
                         textBoxLog.AppendText($"{timeString}: {errorCode}");
@@ -145,6 +145,10 @@ namespace WelvaLix
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _port?.Close();
             }
             base.Dispose(disposing);
         }

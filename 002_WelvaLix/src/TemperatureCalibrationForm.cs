@@ -9,6 +9,7 @@ namespace WelvaLix
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Media;
@@ -372,7 +373,7 @@ namespace WelvaLix
             sb.AppendLine("# DeltaTTemp, AcrTemp, AcrGain, AcrOffset");
             foreach (var measurement in tempMeasurements)
             {
-                sb.AppendLine($"{measurement.DeltaTTemp}, {measurement.RecordedAcrTemp}, {measurement.RecordedAcrGain}, {measurement.RecordedAcrOffset}");
+                sb.AppendLine(FormattableString.Invariant($"{measurement.DeltaTTemp}, {measurement.RecordedAcrTemp}, {measurement.RecordedAcrGain}, {measurement.RecordedAcrOffset}"));
             }
             textBoxRawData.Text = sb.ToString();
         }
@@ -403,12 +404,12 @@ namespace WelvaLix
                 TemperatureMeasurement newMeasurement = new TemperatureMeasurement();
                 try
                 {
-                    // double.Parse uses the current culture, as the string interpolation in
-                    // GenerateDataText does. Text round-trips under the same culture settings.
-                    newMeasurement.DeltaTTemp = double.Parse(fields[0]);
-                    newMeasurement.RecordedAcrTemp = double.Parse(fields[1]);
-                    newMeasurement.RecordedAcrGain = double.Parse(fields[2]);
-                    newMeasurement.RecordedAcrOffset = double.Parse(fields[3]);
+                    // Numbers are read with a decimal point, as GenerateDataText writes them, so
+                    // the comma stays the field separator under any culture.
+                    newMeasurement.DeltaTTemp = double.Parse(fields[0], CultureInfo.InvariantCulture);
+                    newMeasurement.RecordedAcrTemp = double.Parse(fields[1], CultureInfo.InvariantCulture);
+                    newMeasurement.RecordedAcrGain = double.Parse(fields[2], CultureInfo.InvariantCulture);
+                    newMeasurement.RecordedAcrOffset = double.Parse(fields[3], CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {

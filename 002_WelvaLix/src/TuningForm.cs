@@ -201,7 +201,7 @@ namespace WelvaLix
                 index = Convert.ToInt32(parameterStringArray[0], fbase);
                 subIndex = Convert.ToInt32(parameterStringArray[1]);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentOutOfRangeException)
             {
                 MessageBox.Show("Invalid numbers");
                 return false;
@@ -230,7 +230,15 @@ namespace WelvaLix
             }
             else
             {
-                value = double.Parse(textBoxCompax3Value.Text);
+                try
+                {
+                    value = double.Parse(textBoxCompax3Value.Text);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    MessageBox.Show("Invalid value");
+                    return;
+                }
             }
 
             var sw = new Stopwatch();
@@ -242,6 +250,7 @@ namespace WelvaLix
                                      subIndex,
                                      value,
                                      (C3DataType)comboBoxCompax3DataType.SelectedItem);
+                sw.Stop();
             }
             catch (Exception ex)
             {
@@ -254,8 +263,8 @@ namespace WelvaLix
             // never reached the drive.
             SetPropertyGridValueById(parameter, subIndex, value);
 
-            // The stopwatch stops only after the write returns, so the time covers the whole round
-            // trip, including any wait inside SetCompax3Value.
+            // The stopwatch stopped when the write returned, so the time covers the round trip,
+            // including any wait inside SetCompax3Value, and not the grid update.
             double transferTimeInMS = 1000.0 * sw.Elapsed.TotalSeconds;
 
             labelParameterTransferTime.Text = string.Format("{0:0.000} ms", transferTimeInMS);
@@ -307,8 +316,9 @@ namespace WelvaLix
             {
                 // Tuning form needs an ACR connection in order to operate.
                 Enabled = false;
-                // Going offline abandons any read in progress, and it is not resumed when the
-                // connection returns.
+                // Going offline cancels any read in progress, closing its cancel form, and it is
+                // not resumed when the connection returns.
+                _loadTuningParamsScript?.Cancel();
                 _loadTuningParamsScript = null;
             }
             else
@@ -459,6 +469,8 @@ namespace WelvaLix
 
         private void ButtonLoadTuningParameters_Click(object sender, EventArgs e)
         {
+            // A read still running is cancelled first, closing its cancel form.
+            _loadTuningParamsScript?.Cancel();
             _loadTuningParamsScript = new YieldScript(LoadTuningParamsScript);
         }
 

@@ -8,7 +8,7 @@ namespace PWLib.Scripting
 {
     /// <summary>
     /// Runs a coroutine a step at a time: each Step advances the enumerator once, unless a Delay
-    /// is still running. Cancel ends it and runs the cancel handlers.
+    /// is still running. Cancel runs the cancel handlers and ends it, leaving its using blocks.
     /// </summary>
     public class YieldScript
     {
@@ -32,6 +32,7 @@ namespace PWLib.Scripting
             _cancelled = true;
             IsFinished = true;
             foreach (var h in _cancelHandlers) h();
+            (_steps as IDisposable)?.Dispose();
         }
 
         /// <summary>One step; false once the script has ended or was cancelled.</summary>

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -112,6 +113,8 @@ namespace WelvaLix.Tests
         public void AxisControlEnergizesSetsEncoderAndTogglesKillRequest()
         {
             var form = App.AxisControlForm;
+            var culture = Thread.CurrentThread.CurrentCulture;
+            double azmTicks = App.Acr.GetParam(AcrParameter.ActualPosition(0));
             form.Show();
             try
             {
@@ -126,6 +129,14 @@ namespace WelvaLix.Tests
                 Ui.Click(form, "buttonSetEncAlt");
                 Ui.Handler(form, "TimerRefresh_Tick");
                 Assert.Equal("123456", Ui.Get<Label>(form, "labelAltEncoderTicks").Text);
+                // A decimal comma typed under a comma culture reaches the controller as a point.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Ui.Get<TextBox>(form, "textBoxSetEncValueAzm").Text = "1000,5";
+                Ui.Click(form, "buttonSetEncAzm");
+                Ui.Get<TextBox>(form, "textBoxSetEncValueAlt").Text = "2000,5";
+                Ui.Click(form, "buttonSetEncAlt");
+                Assert.InRange(App.Acr.GetActualPositionTicks(0), 1000, 1001);
+                Assert.InRange(App.Acr.GetActualPositionTicks(1), 2000, 2001);
 
                 Ui.Click(form, "buttonKillAllMovesAzm");
                 Assert.True(App.Acr.GetBit(AcrBit.KillAllMotionRequestAzm));
@@ -134,6 +145,9 @@ namespace WelvaLix.Tests
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = culture;
+                App.Acr.WriteLine("RES AXIS0 (" + azmTicks.ToString(CultureInfo.InvariantCulture) + ")");
+                App.Acr.Read();
                 App.Acr.WriteLine("RES AXIS1 (" + (45 * 16777216 / 360) + ")");
                 App.Acr.Read();
                 form.Hide();

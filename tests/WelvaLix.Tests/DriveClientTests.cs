@@ -105,6 +105,14 @@ namespace WelvaLix.Tests
                 Assert.Equal(2, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points.Count);
                 Assert.Equal(80, Ui.Field<ZedGraph.LineItem>(sweep, "_gain").Points[1].X, 3);
 
+                // Without a second scope channel no point could be taken, so the sweep does not start.
+                Ui.Get<ComboBox>(form, "comboBoxChannel2").Text = "";
+                Ui.Click(form, "buttonSweepStart");
+                Ui.Handler(form, "timerRefresh_Tick");
+                Assert.Null(Ui.Field<object>(form, "_freqSweepScript"));
+                Assert.Contains("Frequency sweep needs scope channels 1 and 2", Ui.Get<TextBox>(form, "textBoxSignalGenLog").Text);
+                Ui.ClickItem(form, "velAndCurrentforFreqSweepToolStripMenuItem");
+
                 Ui.Click(form, "buttonSweepStart");
                 Ui.Handler(form, "timerRefresh_Tick");
                 Ui.Click(form, "buttonSweepStop");

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -25,6 +26,11 @@ namespace WelvaLix.Tests
 
             Ui.Get<TextBox>(form, "textBoxCompax3Value").Text = "80";
             Ui.Click(form, "buttonSetCompax3Value");
+            Assert.Equal(80, App.Acr.GetCompax3Value(2, 2100, 2));
+            Ui.Get<TextBox>(form, "textBoxCompax3Value").Text = "";
+            var messages = Ui.AnswerMessageBoxes(DialogResult.OK);
+            Ui.Click(form, "buttonSetCompax3Value");
+            Assert.Contains("Invalid value", messages.Single());
             Assert.Equal(80, App.Acr.GetCompax3Value(2, 2100, 2));
 
             Ui.Click(form, "buttonLoadTuningParameters");
@@ -242,6 +248,18 @@ namespace WelvaLix.Tests
             Ui.Click(form, "buttonReload");
             Assert.Equal(0.1, double.Parse(Ui.Get<Label>(form, "labelFitSlope").Text), 6);
             Assert.Equal(-0.5, double.Parse(Ui.Get<Label>(form, "labelFitOffset").Text), 6);
+
+            // Under a decimal-comma culture the text keeps decimal points and reloads as written.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.Click(form, "buttonReload");
+                Assert.Contains("20, 21.5, 3276.8, 0", Ui.Get<TextBox>(form, "textBoxRawData").Text);
+                Ui.Click(form, "buttonReload");
+                Assert.Equal(0.1, double.Parse(Ui.Get<Label>(form, "labelFitSlope").Text), 6);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
 
             App.Acr.Read();
             Ui.AnswerMessageBoxes(DialogResult.OK);
