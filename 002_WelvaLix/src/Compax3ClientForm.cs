@@ -1409,7 +1409,7 @@ namespace WelvaLix
         yield return 0;  // wait 1 frame for scope to capture start;
         // The loop waits until ReadScopeSamples adds a sweep point. That needs auto read, sinusoid
         // analysis, add-to-sweep and at least two channels. The script sets the three check boxes
-        // and was stopped at its start without the two channels.
+        // and does not start without the first two channels.
         while( !_freqSweepPointAdded )
         {
           ctx.Delay( 500 );  
