@@ -52,7 +52,7 @@ namespace AltaNix.SystemTester
         public double CountsPerDegOrMicron { get; set; }
 
         /// <summary>
-        /// What is our reported current position, in degrees for a rotatator or cover, or microns for a focuser.
+        /// What is our reported current position, in degrees for a rotator or cover, or microns for a focuser.
         /// </summary>
         public double Position_Degs_Microns { get; protected set; }
 
@@ -63,7 +63,7 @@ namespace AltaNix.SystemTester
         public double PositionError_Arcsec_Microns { get; protected set; }
 
         /// <summary>
-        /// How fast are we moving right now, in deg/sec for a ratotator or cover, or micron/sec for a focuser?
+        /// How fast are we moving right now, in deg/sec for a rotator or cover, or micron/sec for a focuser?
         /// </summary>
         public double VelocityPerSec_Degs_Microns { get; protected set; }
 

@@ -790,8 +790,7 @@ namespace AltaNix.SystemTester
             using (Stream stream = Assembly.GetCallingAssembly().GetManifestResourceStream(strFileName))
             {
                 StreamReader sr = new StreamReader(stream);
-                String line = sr.ReadToEnd();
-                return line;
+                return sr.ReadToEnd();
             }
         }
 

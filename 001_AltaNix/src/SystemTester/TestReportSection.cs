@@ -125,8 +125,7 @@ namespace AltaNix.SystemTester
                 html.AppendLine("<li><a href=\"#" + id + "\">" + img.Filename + "</a></li>");
             }
             output("</ul>");
-            string ret = html.ToString();
-            return ret;
+            return html.ToString();
         }
         public string ToHtml()
         {
@@ -185,22 +184,21 @@ namespace AltaNix.SystemTester
                 // to test6 and test8 with the same image filename, so a link only lands where that
                 // test has an image of that name.
                 idTestDescription = GetHtmlTestId(img.Filename);
-                string idPrevTestDescription = GetHtmlTestId(img.Filename, 1);
-                string idNextTestDescription = GetHtmlTestId(img.Filename, -1);
+                string idNextTestDescription = GetHtmlTestId(img.Filename, 1);
+                string idPrevTestDescription = GetHtmlTestId(img.Filename, -1);
 
                 output("<div><h3 id=\"" + idTestDescription + "\">" + img.RelPath + " (" + WebUtility.HtmlEncode(Description) + ")</h3>");
 
                 output("<div>");
-                output("<a href='#" + idNextTestDescription + "'>&lt;&lt; Prev</a>");
-                output("<a href='#" + idPrevTestDescription + "'>Next &gt;&gt;</a>");
+                output("<a href='#" + idPrevTestDescription + "'>&lt;&lt; Prev</a>");
+                output("<a href='#" + idNextTestDescription + "'>Next &gt;&gt;</a>");
                 output("</div>");
 
                 output("<img src='" + img.RelPath + "' /></div>");
             }
             #endregion
 
-            string ret = html.ToString();
-            return ret;
+            return html.ToString();
         }
 
         /// <summary>
