@@ -2,7 +2,7 @@ namespace WelvaLix
 {
     partial class EplNodeOverrideForm
     {
-        #region alm.generated code
+        #region Windows Form Designer generated code
 
         /// <summary>
         /// Clean up any resources being used.
