@@ -54,7 +54,7 @@ namespace WelvaLix
         internal static EndatCommutationForm EndatCommutationForm;
         internal static TemperatureForm TemperatureForm;
         internal static TemperatureCalibrationForm TemperatureCalibrationForm;
-        internal static UnwrapEncodersForm UnwindEncodersForm;
+        internal static UnwrapEncodersForm UnwrapEncodersForm;
         internal static FindChangedParametersForm FindChangedParametersForm;
         internal static BitGraphForm BitGraphForm;
         internal static Compax3SettingsForm Compax3SettingsForm;
@@ -201,7 +201,7 @@ namespace WelvaLix
             TemperatureForm = new TemperatureForm();
             TemperatureCalibrationForm = new TemperatureCalibrationForm();
 
-            UnwindEncodersForm = new UnwrapEncodersForm();
+            UnwrapEncodersForm = new UnwrapEncodersForm();
 
             FindChangedParametersForm = new FindChangedParametersForm();
 

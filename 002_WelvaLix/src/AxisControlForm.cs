@@ -393,14 +393,14 @@ namespace WelvaLix
             double phase1StartingCurrentMilliampsPeak = phase1StartingCurrentMilliamps * Math.Sqrt(2);
             // The raw threshold is scaled by 50 to give counts. For example, a raw value of 4
             // becomes 200 counts.
-            int movementThreadshold = (int) _acr.GetCompax3Value(node, Compax3Parameter.CommutationMotionThreshold) * 50;
+            int movementThreshold = (int) _acr.GetCompax3Value(node, Compax3Parameter.CommutationMotionThreshold) * 50;
             textBoxCommutationStatus.Text += "  Reference current: "
                 + referenceCurrentMilliamps.ToString("0") + Environment.NewLine;
             textBoxCommutationStatus.Text += "  Phase 1 starting current: "
                 + phase1StartingCurrentMilliamps.ToString("0") + " mA RMS, " + phase1StartingCurrentMilliampsPeak.ToString("0") + " mA peak"
                 + Environment.NewLine;
             textBoxCommutationStatus.Text += "  Phase 1 movement threshold: "
-                + movementThreadshold + " counts"
+                + movementThreshold + " counts"
                 + Environment.NewLine;
         }
 

@@ -102,27 +102,27 @@ namespace WelvaLix {
         }
 
         void UpdateGraph() {
-            var showtime = false;
+            var showBottomPane = false;
             // The bottom pane is shown only when a parameter is set and the checkbox is on;
             // otherwise it is removed from the layout.
             if (_paramToGraph != 0 && checkBoxShowBottomPane.Checked)
-                showtime = true;
+                showBottomPane = true;
             
-            if(!showtime)
+            if(!showBottomPane)
                 graph.MasterPane.PaneList.Remove(_bottomPane);
             else if(!graph.MasterPane.PaneList.Contains(_bottomPane))
                 graph.MasterPane.PaneList.Add(_bottomPane);
 
             // Auto sizing is re-enabled every pass because the rectangle set below would otherwise
             // stay fixed after a resize.
-            if (showtime)
+            if (showBottomPane)
                 _bottomPane.Chart.IsRectAuto = true;
             
             graph.AxisChange();
 
             // The bottom chart is forced to the top chart's left edge and width so both time axes
             // line up; this needs the auto layout computed by AxisChange first.
-            if (showtime)
+            if (showBottomPane)
                 _bottomPane.Chart.Rect = new RectangleF(_topPane.Chart.Rect.X, _bottomPane.Chart.Rect.Y,
                     _topPane.Chart.Rect.Width, _bottomPane.Chart.Rect.Height);
             

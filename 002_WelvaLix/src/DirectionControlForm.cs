@@ -169,7 +169,6 @@ namespace WelvaLix
                 toolTipStickyMode.ToolTipIcon = ToolTipIcon.Warning;
                 toolTipStickyMode.ToolTipTitle = "Sticky Mode";
                 toolTipStickyMode.UseFading = false;
-                System.Drawing.Point Point = ucDirectionButtons.PointToClient(Control.MousePosition);
                 toolTipStickyMode.Show("Click STOP when finished", 
                     ucDirectionButtons, ucDirectionButtons.Width, 0);
             }

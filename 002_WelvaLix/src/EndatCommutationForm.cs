@@ -180,17 +180,17 @@ namespace WelvaLix
         private void buttonSetInversions_Click(object sender, EventArgs e)
         {
             int flags = 0;
-            int testFlag1 = 0;
-            int testflat2 = 0;
+            int invertCommutationConfig = 0;
+            int invertEncoderConfig = 0;
             if (checkBoxInvertCommutationDirection.Checked)
             {
                 flags |= 2; // invert commutation
-                testFlag1 = 1;
+                invertCommutationConfig = 1;
             }
             if (checkBoxInvertEncoderDirection.Checked)
             {
                 flags |= 1; // invert encoder
-                testflat2 = 1;
+                invertEncoderConfig = 1;
             }
             // Bit value 16 is set on every write, whatever the check boxes say. Bits 0 and 1 match
             // the ones decoded in buttonGet_Click.
@@ -198,8 +198,8 @@ namespace WelvaLix
             App.Acr.SetCompax3Value(SelectedC3Node, 236, 48, flags); // FeedbackInvert                                
             // The MotorManager copies take 0 or 1 and are written alongside the live inversion
             // flags.
-            App.Acr.SetCompax3Value(SelectedC3Node, 231, 21, testFlag1);
-            App.Acr.SetCompax3Value(SelectedC3Node, 231, 48, testflat2);
+            App.Acr.SetCompax3Value(SelectedC3Node, 231, 21, invertCommutationConfig);
+            App.Acr.SetCompax3Value(SelectedC3Node, 231, 48, invertEncoderConfig);
             buttonSaveToFlash.BackColor = Color.Yellow;
         }
 

@@ -308,14 +308,14 @@ namespace WelvaLix
         /// <summary>
         /// Gets the motor current for the specified motor
         /// </summary>
-        /// <param name="eplNumberzeroIndexed"></param>
+        /// <param name="eplNumberZeroIndexed"></param>
         /// <returns></returns>
-        private double GetCurrentMilliamps(int eplNumberzeroIndexed)
+        private double GetCurrentMilliamps(int eplNumberZeroIndexed)
         {
-            double refMa = CacheReferenceCurrentForAxis(eplNumberzeroIndexed);
+            double refMa = CacheReferenceCurrentForAxis(eplNumberZeroIndexed);
             // The axis index passed here stays zero-indexed. Only the Compax3 query in the cache
             // uses the one-indexed number.
-            return App.Acr.GetCurrentMilliampsRms(eplNumberzeroIndexed, refMa);
+            return App.Acr.GetCurrentMilliampsRms(eplNumberZeroIndexed, refMa);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace WelvaLix
         /// </summary>
         /// <param name="parameterNumber"></param>
         /// <returns></returns>
-        private double GetParamterValue(int parameterNumber)
+        private double GetParameterValue(int parameterNumber)
         {
             if (parameterNumber == 70000) // Azimuth: Actual position - secondary setpoint
                 return App.Acr.GetParam(AcrParameter.ActualPosition(0)) - App.Acr.GetParam(AcrParameter.SecondarySetpoint(0));
@@ -405,7 +405,7 @@ namespace WelvaLix
             {
                 // Times a single GetParam round trip. The value read is discarded.
                 var sw = Stopwatch.StartNew();
-                double tmp = App.Acr.GetParam(AcrParameter.GlobalSystemClock);
+                App.Acr.GetParam(AcrParameter.GlobalSystemClock);
                 sw.Stop();
                 return sw.Elapsed.TotalMilliseconds;
             }
@@ -930,7 +930,7 @@ namespace WelvaLix
             double x1;
             if (_xParameter != 0)
             {
-                x1 = GetParamterValue(_xParameter);
+                x1 = GetParameterValue(_xParameter);
             }
             else
             {
@@ -942,7 +942,7 @@ namespace WelvaLix
             Stopwatch time_y = null;
             if (_yParameter != 0)
             {
-                double y = GetParamterValue(_yParameter);
+                double y = GetParameterValue(_yParameter);
                 // Started after the Y1 read, and stored only after the Y2 read. As a result, 70028
                 // plotted as Y2 measures the gap since the previous tick's Y1 sample, not this
                 // one.
@@ -957,7 +957,7 @@ namespace WelvaLix
             }
             if (_y2Parameter != 0)
             {
-                double y2 = GetParamterValue(_y2Parameter);
+                double y2 = GetParameterValue(_y2Parameter);
                 labelY2ParameterValue.Text = y2.ToString();
                 _y2Curve.AddPoint(x1, y2);
                 _y2RollingStats.Add(y2);

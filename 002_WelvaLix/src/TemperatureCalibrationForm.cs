@@ -573,8 +573,8 @@ namespace WelvaLix
             // Both arrays must keep the same length.
             for (var sensorId = 0; sensorId < gains.Length; sensorId++)
             {
-                var gainIndex = AcrParameter.AnalogInputGain((int)sensorId);
-                var offsetIndex = AcrParameter.AnalogInputOffset((int)sensorId);
+                var gainIndex = AcrParameter.AnalogInputGain(sensorId);
+                var offsetIndex = AcrParameter.AnalogInputOffset(sensorId);
                 App.Acr.SetParamFloat(gainIndex, gains[sensorId]);
                 App.Acr.SetParamFloat(offsetIndex, offsets[sensorId]);
             }

@@ -250,9 +250,9 @@ namespace WelvaLix
                                     axisErrorLine, 
                                 };
 
-            foreach (LineItem[] axisis in lines)
+            foreach (LineItem[] axisLines in lines)
             {
-                foreach(LineItem l in axisis)
+                foreach(LineItem l in axisLines)
                 {
                     // Index 1 is null in every line array and must be skipped.
                     if (l != null) { l.Clear(); }

@@ -34,7 +34,7 @@ namespace WelvaLix
             Add(windows, "EnDat Commutation", () => App.EndatCommutationForm);
             Add(windows, "Temperature", () => App.TemperatureForm);
             Add(windows, "Temperature Calibration", () => App.TemperatureCalibrationForm);
-            Add(windows, "Unwrap Encoders", () => App.UnwindEncodersForm);
+            Add(windows, "Unwrap Encoders", () => App.UnwrapEncodersForm);
             Add(windows, "Compax3 Settings", () => App.Compax3SettingsForm);
             Add(windows, "Compax3 Utilities", () => App.Compax3UtilitiesForm);
             windows.DropDownItems.Add(new ToolStripSeparator());

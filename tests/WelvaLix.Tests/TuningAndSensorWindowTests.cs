@@ -110,7 +110,7 @@ namespace WelvaLix.Tests
         [Fact]
         public void UnwrapAllPutsWrappedEncodersOnTheirRegionSide()
         {
-            var form = App.UnwindEncodersForm;
+            var form = App.UnwrapEncodersForm;
             form.Show();
             try
             {
@@ -333,7 +333,7 @@ namespace WelvaLix.Tests
         [Fact]
         public void UnwrapOffsetsOneEncoderByADegreeAndClearsErrors()
         {
-            var form = App.UnwindEncodersForm;
+            var form = App.UnwrapEncodersForm;
             double before = App.Acr.GetActualPositionTicks(2) / App.Acr.GetEncoderScalingFactor(2);
             Ui.Click(form, "buttonPlusOne2");
             Assert.Equal(before + 1, App.Acr.GetActualPositionTicks(2) / App.Acr.GetEncoderScalingFactor(2), 3);
