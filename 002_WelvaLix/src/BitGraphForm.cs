@@ -62,11 +62,11 @@ namespace WelvaLix {
                     continue;
                 // Text after "#" becomes the legend label; without it the label is empty.
                 var parts = l.Split('#');
-                var pp = false;
+                var isParameter = false;
                 // A leading "P" marks a parameter for the bottom pane instead of a bit. Only one
                 // is kept; a later "P" line replaces the earlier one.
                 if(parts[0].StartsWith("P")) {
-                    pp = true;
+                    isParameter = true;
                     parts[0] = parts[0].TrimStart('P');
                 }
                 // One bad line aborts the whole apply, leaving the panes cleared and the previous
@@ -76,7 +76,7 @@ namespace WelvaLix {
                     return;
                 }
                 
-                if(pp) {
+                if(isParameter) {
                     _paramToGraph = bit;
                     _paramLine = _bottomPane.AddCurve("P" + bit, null,
                         Color.Red, SymbolType.None);

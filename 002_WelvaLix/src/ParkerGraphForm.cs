@@ -448,9 +448,7 @@ namespace WelvaLix
             }
             else if (parameterNumber == 70106) // Azimuth - Decaying delta of current, in mA, ignoring accelerations
             {
-                // 12347 is the azimuth instantaneous jog acceleration parameter, as listed in the
-                // X combo box.
-                double accel = App.Acr.GetParam(12347); // Azimuth instantaneous jog acceleration
+                double accel = App.Acr.GetParam(AcrParameter.InstantaneousJogAcceleration(0));
                 // Samples are taken only while the jog acceleration is below 0.1, so ramps do not
                 // feed the delta. During acceleration the last value is returned unchanged.
                 if (Math.Abs(accel) < 0.1)
@@ -470,7 +468,7 @@ namespace WelvaLix
             }
             else if (parameterNumber == 70107)  // Azimuth - StdDev of motor current, in mA, since last on-load, ignoring accelerations
             {
-                double accel = App.Acr.GetParam(12347); // Azimuth instantaneous jog acceleration
+                double accel = App.Acr.GetParam(AcrParameter.InstantaneousJogAcceleration(0));
                 if (Math.Abs(accel) < 0.1)
                 {
                     // Once acceleration stops, samples are ignored for the first second. Any

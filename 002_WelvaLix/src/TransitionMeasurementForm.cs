@@ -65,23 +65,23 @@ namespace WelvaLix
         {
             StringBuilder sb = new StringBuilder();
             //title
-            string format1 = "{0,-15}|{1,-20}|{2,-20}|{3,-20}|{4,-20}|{5,-20}|{6,-20}|{7,-20}";
-            sb.AppendFormat(format1, "Sensor", "FallingMovingNegDegs", "RisingMovingPosDegs", "RisingMovingNegDegs", "FallingMovingPosDegs", "LeftHystDegs/Arcsec", "RightHystDegs/Arcsec", "RisingRangeDegs");
+            string headerFormat = "{0,-15}|{1,-20}|{2,-20}|{3,-20}|{4,-20}|{5,-20}|{6,-20}|{7,-20}";
+            sb.AppendFormat(headerFormat, "Sensor", "FallingMovingNegDegs", "RisingMovingPosDegs", "RisingMovingNegDegs", "FallingMovingPosDegs", "LeftHystDegs/Arcsec", "RightHystDegs/Arcsec", "RisingRangeDegs");
             sb.AppendLine();
             //sensor values
-            string format2 = "{0,-15}|{1,-20:0.0000}|{2,-20:0.0000}|{3,-20:0.0000}|{4,-20:0.0000}|{5,-9:0.0000}/ {6,-9:0.0}|{7,-9:0.0000}/ {8,-9:0.0}|{9,-20:0.0000}";
+            string rowFormat = "{0,-15}|{1,-20:0.0000}|{2,-20:0.0000}|{3,-20:0.0000}|{4,-20:0.0000}|{5,-9:0.0000}/ {6,-9:0.0}|{7,-9:0.0000}/ {8,-9:0.0}|{9,-20:0.0000}";
             for (int i = 0; i < measurements.Length; i++) {
                 var m = measurements[i];
                 string name = sensorNames[i];
                 // LeftHyst is the gap between the rising edge moving positive and the falling edge
                 // moving negative. RightHyst pairs the other two edges. If either edge is missing,
                 // the result is null and so is its arcsecond value.
-                double? rangeHyst = m.RisingEdgeMovingPositiveDegs - m.FallingEdgeMovingNegativeDegs; //LeftHystDegs
-                double? rangeHyst2 = m.FallingEdgeMovingPositiveDegs - m.RisingEdgeMovingNegativeDegs; //RightHystDegs
+                double? leftHyst = m.RisingEdgeMovingPositiveDegs - m.FallingEdgeMovingNegativeDegs; //LeftHystDegs
+                double? rightHyst = m.FallingEdgeMovingPositiveDegs - m.RisingEdgeMovingNegativeDegs; //RightHystDegs
                 double? rangeRising = m.RisingEdgeMovingNegativeDegs - m.RisingEdgeMovingPositiveDegs;
-                sb.AppendFormat(format2, name,
+                sb.AppendFormat(rowFormat, name,
                     m.FallingEdgeMovingNegativeDegs, m.RisingEdgeMovingPositiveDegs, m.RisingEdgeMovingNegativeDegs, m.FallingEdgeMovingPositiveDegs,
-                    rangeHyst, rangeHyst*3600, rangeHyst2, rangeHyst2*3600, rangeRising);
+                    leftHyst, leftHyst*3600, rightHyst, rightHyst*3600, rangeRising);
                 sb.AppendLine();
             }
             return sb.ToString();
