@@ -41,17 +41,17 @@ namespace WelvaLix
                 numRequests = numericNumTerminalRequests.IntValue;
             textBoxResults.Clear();
             var numParams = numericParamsPerRequest.IntValue;
-            var pindices = new int[numParams];
+            var parameterIndices = new int[numParams];
             // Every slot requests the same parameter index, so only the count per request varies.
             for (int i = 0; i < numParams; i++)
-                pindices[i] = 1;        // acr.ID
+                parameterIndices[i] = 1;        // acr.ID
             // Timing covers only the request loop, not the setup above it.
             var timeTakenToGetSamples = Stopwatch.StartNew();
             for (int i = 0; i < numRequests; i++)
             {
                 if (radioButtonGetParam.Checked)
                 {
-                    acr.GetParams(pindices);
+                    acr.GetParams(parameterIndices);
                 }
                 else    // radioButtonTerminalExchanges.Checked
                 {

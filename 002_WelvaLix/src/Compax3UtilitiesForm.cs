@@ -206,10 +206,10 @@ namespace WelvaLix
 
         public void IdentifyAllComPorts()
         {
-            var span = PWLib.Serial.ListPorts.GetSerialPorts();
+            var ports = PWLib.Serial.ListPorts.GetSerialPorts();
             var list = new List<string>();
 
-            foreach(var port in span)
+            foreach(var port in ports)
             {
                 // Only ports whose full hardware ID contains "FTDIBUS" get probed.
                 if(port.Value.HardwareIdFull.Contains("FTDIBUS"))
@@ -223,8 +223,8 @@ namespace WelvaLix
             {
                 // Ports are probed one after another on the UI thread, and each silent port costs
                 // up to the 500 ms read timeout.
-                string nodeId = GetNodeIdText(comPort);
-                textBoxLog.AppendText($"{comPort}: {nodeId}{Environment.NewLine}");
+                string nodeIdText = GetNodeIdText(comPort);
+                textBoxLog.AppendText($"{comPort}: {nodeIdText}{Environment.NewLine}");
             }
         }
 

@@ -321,18 +321,18 @@ namespace WelvaLix
 
         private void FitData(out double rSquared, out double yIntercept, out double slope)
         {
-            var yVals = new double[tempMeasurements.Count];
             var xVals = new double[tempMeasurements.Count];
+            var yVals = new double[tempMeasurements.Count];
             for (int i = 0; i < tempMeasurements.Count; i++)
             {
                 var measurement = tempMeasurements[i];
-                yVals[i] = measurement.DeltaTTemp;
-                xVals[i] = measurement.RecordedAcrTemp - measurement.DeltaTTemp;
+                xVals[i] = measurement.DeltaTTemp;
+                yVals[i] = measurement.RecordedAcrTemp - measurement.DeltaTTemp;
             }
             // The reference temperature array is passed first and the ACR-minus-reference
             // differences second. DisplayData and the plotted points treat the results as
             // difference = slope * DeltaT + intercept.
-            LinearFit.LinearRegression(yVals, xVals, 0, yVals.Length, out rSquared, out yIntercept, out slope);
+            LinearFit.LinearRegression(xVals, yVals, 0, xVals.Length, out rSquared, out yIntercept, out slope);
         }
 
         private void PlotData()

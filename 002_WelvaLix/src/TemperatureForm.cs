@@ -104,10 +104,10 @@ namespace WelvaLix
 				int gainParameter = AcrParameter.AnalogInputGain(i);
 				int offsetParameter = AcrParameter.AnalogInputOffset(i);
 
-				double press = App.Acr.GetParam(analogInputParameter);
+				double temperature = App.Acr.GetParam(analogInputParameter);
 				double gain = App.Acr.GetParam(gainParameter);
 				double offset = App.Acr.GetParam(offsetParameter);
-				dataGridTemps.Rows[i].Cells[1].Value = press;
+				dataGridTemps.Rows[i].Cells[1].Value = temperature;
 				dataGridTemps.Rows[i].Cells[2].Value = gain;
 				dataGridTemps.Rows[i].Cells[3].Value = offset;
 				dataGridTemps.Rows[i].Cells[4].Value = analogInputParameter;
