@@ -73,4 +73,22 @@ namespace AltaNix.SystemTester
         }
     }
 
+    class TestScriptCommand : ScriptCommand
+    {
+        public TestScriptCommand(int scriptLineNumber, string scriptLineText, string testName) : base(scriptLineNumber, scriptLineText)
+        {
+            this.TestName = testName;
+        }
+
+        public string TestName { get; }
+
+        public override void Begin(SystemTester testEnvironment)
+        {
+        }
+
+        public override bool Step(SystemTester testEnvironment)
+        {
+            return false;
+        }
+    }
 }

@@ -365,25 +365,4 @@ namespace AltaNix.SystemTester
             _jsTimeSinceLastChunkWritten.Restart();
         }
     }
-
-
-
-    class TestScriptCommand : ScriptCommand
-    {
-        public TestScriptCommand(int scriptLineNumber, string scriptLineText, string testName) : base(scriptLineNumber, scriptLineText)
-        {
-            this.TestName = testName;
-        }
-
-        public string TestName { get; }
-
-        public override void Begin(SystemTester testEnvironment)
-        {
-        }
-
-        public override bool Step(SystemTester testEnvironment)
-        {
-            return false;
-        }
-    }
 }
